@@ -1,0 +1,41 @@
+using System;
+using System.Data.SqlTypes;
+using System.Windows.Forms;
+
+namespace Calcu_W
+{
+    public class C_public_tool
+    {
+        public static bool F_if_equal(double D1, double D2)
+        {
+            if (D1 == D2)
+            {
+                return true;
+            }
+
+            // This is a relative tolerance of 0.1% against D1. If D1 is 0 and D2 is not, d is
+            // infinity and the result is false.
+            double d = Math.Abs(((D1 - D2) / D1));
+            if (d < 0.001)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+        //ich 转 mm
+        public static double Trans_ich_to_mm(double L)
+        {
+            // 1 foot is 304.8 mm, so 2 converts to 609.6. Revit internal lengths are in feet even
+            // though the name says "ich".
+            return 1.0 * L * 304.8;
+        }
+        //mm 转 ich
+        public static double Trans_mm_to_ich(double L)
+        {
+            return 1.0 * L / 304.8;
+        }
+    }
+}

@@ -1,0 +1,312 @@
+using System;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.UI;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using System.Windows.Forms;
+using Autodesk.Revit.DB.Structure;
+
+
+namespace Calcu_W
+{
+    /// <summary>
+    /// Handler run through a Revit external event, so Execute runs in the API context where
+    /// transactions and opening documents are allowed. It writes each conveyor's design inputs into
+    /// the host model, then into every loaded link whose inputs changed.
+    /// </summary>
+    public class Save_to_Input : IExternalEventHandler
+    {
+
+
+        public Load_BB c_Load_BB;
+
+        /// <summary>
+        /// Keeps the reference to the shared Load_BB, so edits made to it after Init are seen when
+        /// Execute runs.
+        /// </summary>
+        public void Init(ref Load_BB c_Load_BB_1)
+        {
+            c_Load_BB = c_Load_BB_1;
+        }
+
+
+        public void Execute(UIApplication uiapp)
+        {
+
+            
+            
+            
+            // Any exception leaves this block and shows only its message. If it happens after
+            // trans.Start, the open transaction is not committed.
+            try
+            {
+                
+                Document doc = uiapp.ActiveUIDocument.Document;
+                Autodesk.Revit.ApplicationServices.Application app = uiapp.Application;
+
+
+
+                //save to input
+                Transaction trans = new Transaction(doc);
+                trans.Start("SaveBelt");
+
+               
+                // Indexes c_input_BB from 0 to NUM-1, so NUM must not be larger than the array
+                // length.
+                for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                {
+                    // Id_Belt is an element id number in the host. The same number is looked up
+                    // again in each link document further down.
+                    ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
+                    Element win = doc.GetElement(Idg);
+                    // Elements that are not found are skipped. A parameter name that is not found
+                    // gives null, and the Set call after it then throws, which ends the whole run.
+                    if (win != null)
+                    {
+                        Parameter param2;
+                        param2 = win.LookupParameter("胶带机名称");
+                        param2.Set(c_Load_BB.c_input_BB[ok].M_名称);
+                        param2 = win.LookupParameter("运量");
+                        param2.Set(c_Load_BB.c_input_BB[ok].Q_运量);
+                        param2 = win.LookupParameter("带速");
+                        param2.Set(c_Load_BB.c_input_BB[ok].V_带速);
+                        param2 = win.LookupParameter("受料点数");
+                        param2.Set(c_Load_BB.c_input_BB[ok].SL_受料点个数);
+                        param2 = win.LookupParameter("漏斗个数");
+                        param2.Set(c_Load_BB.c_input_BB[ok].LD_漏斗个数);
+                        param2 = win.LookupParameter("托辊d");
+                        param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+                        param2 = win.LookupParameter("导料槽长_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].BC_板长);
+                        param2 = win.LookupParameter("雨罩长_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].FYZ_雨罩长);
+                        param2 = win.LookupParameter("保温罩长_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].BWZ_保温罩长);
+                        param2 = win.LookupParameter("溜槽长_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].LC_溜槽长);
+                        param2 = win.LookupParameter("钢衬板_mm");
+                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                        param2 = win.LookupParameter("机旁平台_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].JP_机旁平台长);
+                        param2 = win.LookupParameter("犁卸");
+                        param2.Set(c_Load_BB.c_input_BB[ok].LX_犁卸个数);
+                        // Sets the same parameters again with the same values, so these lines
+                        // leave the element unchanged.
+                        param2 = win.LookupParameter("钢衬板_mm");
+                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                        param2 = win.LookupParameter("钢衬板_mm");
+                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                        param2 = win.LookupParameter("托辊d");
+                        param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+
+
+                        param2 = win.LookupParameter("上胶_mm");
+                        param2.Set(c_Load_BB.c_input_BB[ok].JC_上胶层);
+                        param2 = win.LookupParameter("下胶_mm");
+                        param2.Set(c_Load_BB.c_input_BB[ok].JC_下胶层);
+                        param2 = win.LookupParameter("拉紧方式");
+                        param2.Set(c_Load_BB.c_input_BB[ok].LJ_拉紧_输入);
+                        param2 = win.LookupParameter("低交");
+                        param2.Set(c_Load_BB.c_input_BB[ok].DJ_低交平台);
+
+                        param2 = win.LookupParameter("三通");
+                        param2.Set(c_Load_BB.c_input_BB[ok].ST_三通);
+                        param2 = win.LookupParameter("卸车");
+                        param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车);
+                        param2 = win.LookupParameter("卸车轨道长_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车轨道长);
+
+                        param2 = win.LookupParameter("桁架_m");
+                        param2.Set(c_Load_BB.c_input_BB[ok].HJ_桁架长度);
+
+                        param2 = win.LookupParameter("特殊形式");
+                        param2.Set(c_Load_BB.c_input_BB[ok].TS_特殊形式);
+
+                    }
+
+
+                }
+
+                // Committed before any link is unloaded, so host changes are kept even if handling
+                // a link fails later.
+                trans.Commit();
+
+
+
+                //save to link
+                FilteredElementCollector Collector = new FilteredElementCollector(doc);
+
+                // The iterator returned here is discarded. The foreach below enumerates the
+                // collector, which is already filtered to link instances.
+                Collector.OfClass(typeof(RevitLinkInstance)).GetElementIterator();
+
+                foreach (RevitLinkInstance rli in Collector)
+                {
+                    Document doci = rli.GetLinkDocument();
+                    // Link instances whose document is not loaded are skipped, since PathName is
+                    // read from the loaded document.
+                    if (doci != null)
+                    {
+                        ElementId typeId = rli.GetTypeId();
+                        RevitLinkType c_linkType = doc.GetElement(typeId) as RevitLinkType;
+                        String m_name = doci.PathName;
+                        bool if_equal = false;
+                        // The instance id is turned into an int through its string form so it can
+                        // be compared with Id_Link.
+                        int index = Convert.ToInt32(rli.Id.ToString());
+                        
+                        // The flag is set when at least one belt tied to this link instance
+                        // differs from its c_input_BB_1 entry, as judged by F_if_equal. Despite
+                        // its name, if_equal means "changed".
+                        for (int i = 0; i < c_Load_BB.NUM; i++)
+                        {
+                            if (c_Load_BB.c_input_BB[i].Id_Link == index)
+                            {
+                                //参数比较
+                                if (!c_Load_BB.F_if_equal(c_Load_BB.c_input_BB[i], c_Load_BB.c_input_BB_1[i]))
+                                {
+                                    if_equal = true;
+                                    break;
+                                }
+                            }
+                        }
+
+                       
+
+                        if (if_equal)
+                        {
+                            //更新连接
+
+                            //卸载
+                            ISaveSharedCoordinatesCallback m_Sscl = null;
+                            // The link type is unloaded before its file is opened, which frees the
+                            // file so it can be edited and saved.
+                            c_linkType.Unload(m_Sscl);
+
+                            //打开RVT做相应处理
+                            Document c_doc = app.OpenDocumentFile(m_name);
+                            // Every belt is written into the link, not just the belts whose
+                            // Id_Link matches; a belt id that is not found there is skipped.
+                            Transaction c_trans = new Transaction(c_doc);
+                            c_trans.Start("EditLink");
+                            string Idname = rli.Id.ToString();
+
+
+
+                            for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                            {
+                                ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
+                                Element win = c_doc.GetElement(Idg);
+                                if (win != null)
+                                {
+                                    Parameter param2;
+                                    param2 = win.LookupParameter("胶带机名称");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].M_名称);
+                                    param2 = win.LookupParameter("运量");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].Q_运量);
+                                    param2 = win.LookupParameter("带速");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].V_带速);
+                                    param2 = win.LookupParameter("受料点数");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].SL_受料点个数);
+                                    param2 = win.LookupParameter("漏斗个数");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].LD_漏斗个数);
+                                    param2 = win.LookupParameter("托辊d");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+                                    param2 = win.LookupParameter("导料槽长_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].BC_板长);
+                                    param2 = win.LookupParameter("雨罩长_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].FYZ_雨罩长);
+                                    param2 = win.LookupParameter("保温罩长_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].BWZ_保温罩长);
+                                    param2 = win.LookupParameter("溜槽长_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].LC_溜槽长);
+                                    param2 = win.LookupParameter("钢衬板_mm");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                                    param2 = win.LookupParameter("机旁平台_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].JP_机旁平台长);
+                                    param2 = win.LookupParameter("犁卸");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].LX_犁卸个数);
+                                    param2 = win.LookupParameter("钢衬板_mm");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                                    param2 = win.LookupParameter("钢衬板_mm");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
+                                    param2 = win.LookupParameter("托辊d");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+
+
+                                    param2 = win.LookupParameter("上胶_mm");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].JC_上胶层);
+                                    param2 = win.LookupParameter("下胶_mm");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].JC_下胶层);
+                                    param2 = win.LookupParameter("拉紧方式");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].LJ_拉紧_输入);
+                                    param2 = win.LookupParameter("低交");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].DJ_低交平台);
+
+                                    param2 = win.LookupParameter("三通");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].ST_三通);
+                                    param2 = win.LookupParameter("卸车");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车);
+                                    param2 = win.LookupParameter("卸车轨道长_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车轨道长);
+
+                                    param2 = win.LookupParameter("桁架_m");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].HJ_桁架长度);
+
+                                    param2 = win.LookupParameter("特殊形式");
+                                    param2.Set(c_Load_BB.c_input_BB[ok].TS_特殊形式);
+
+                                }
+                            }
+
+                            c_trans.Commit();
+
+                            // The file is saved and then closed without saving again, and only
+                            // after that is the link reloaded. This order lets the host pick up
+                            // the saved values.
+                            c_doc.Save();
+                            c_doc.Close(false);
+
+                            // Reloads the link type, so every instance of this type shows the new
+                            // file.
+                            c_linkType.Load();
+
+                        }
+                    }
+                }
+
+
+
+
+
+
+
+
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+
+            
+            // Runs after both success and failure, because it sits outside the try.
+            c_Load_BB.Record();
+
+        }
+
+
+        public string GetName()
+        {
+            // Both handlers return this same name.
+            return "NewWall";
+        }
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,266 @@
+using System;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.Attributes;
+using Autodesk.Revit.UI;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using System.Windows.Forms;
+using Autodesk.Revit.DB.Structure;
+
+
+namespace Calcu_W
+{
+    /// <summary>
+    /// Writes calculated results into the host model and into linked files. A link is updated when
+    /// its inputs changed or when any calculated value differs from c_arry_aa_1.
+    /// </summary>
+    public class Save_to_Output : IExternalEventHandler
+    {
+
+
+        public Load_BB c_Load_BB;
+        public Arry_AA c_arry_AA;
+
+
+        /// <summary>
+        /// c_arry_aa is indexed the same way as c_input_BB, so entry ok holds the results for belt
+        /// ok.
+        /// </summary>
+        public void Init(ref Load_BB c_Load_BB_S, ref Arry_AA c_arry_AA_S)
+        {
+            c_Load_BB = c_Load_BB_S;
+            c_arry_AA = c_arry_AA_S;
+        }
+
+
+        public void Execute(UIApplication uiapp)
+        {
+
+
+
+
+            
+
+           
+
+            try
+            {
+
+
+
+                
+                Document doc = uiapp.ActiveUIDocument.Document;
+                Autodesk.Revit.ApplicationServices.Application app = uiapp.Application;
+
+                // The transaction stays uncommitted if a parameter is missing, because the
+                // exception jumps straight to the catch.
+                Transaction trans = new Transaction(doc);
+                trans.Start("SaveBelt");
+
+                for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                {
+                    ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
+                    Element win = doc.GetElement(Idg);
+                    if (win != null)
+                    {
+                        Parameter param2;
+                       
+
+
+                        param2 = win.LookupParameter("重量_设备");
+                        param2.Set(c_arry_AA.c_arry_aa[ok].m_w_设备重);
+                        param2 = win.LookupParameter("重量_结构件");
+                        param2.Set(c_arry_AA.c_arry_aa[ok].m_w_结构件重);
+                        param2 = win.LookupParameter("功率");
+                        param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
+
+
+                        // The pulley diameter D is changed from millimetres to inch units before
+                        // it is stored.
+                        double O2 = C_public_tool.Trans_mm_to_ich(c_arry_AA.c_arry_aa[ok].D);
+
+                        param2 = win.LookupParameter("D_头轮");
+                        param2.Set(O2);
+                        double f = c_arry_AA.c_arry_aa[ok].m_输送带长度;
+
+                        param2 = win.LookupParameter("L_输送带长度");
+                        param2.Set(f);
+
+                    }
+
+
+                }
+
+                // Host results are committed before any link is touched.
+                trans.Commit();
+
+
+
+                //save to link
+                FilteredElementCollector Collector = new FilteredElementCollector(doc);
+
+                // The returned iterator is not used. The foreach enumerates the filtered collector
+                // itself.
+                Collector.OfClass(typeof(RevitLinkInstance)).GetElementIterator();
+
+                foreach (RevitLinkInstance rli in Collector)
+                {
+                    Document doci = rli.GetLinkDocument();
+                    if (doci != null)
+                    {
+                        ElementId typeId = rli.GetTypeId();
+                        RevitLinkType c_linkType = doc.GetElement(typeId) as RevitLinkType;
+                        String m_name = doci.PathName;
+                        bool if_equal = false;
+                        int index = Convert.ToInt32(rli.Id.ToString());
+
+
+
+
+
+
+
+
+                        // The first check looks at input changes for the belts tied to this link
+                        // instance.
+                        for (int i = 0; i < c_Load_BB.NUM; i++)
+                        {
+                            if (c_Load_BB.c_input_BB[i].Id_Link == index)
+                            {
+                                //参数比较
+                                if (!c_Load_BB.F_if_equal(c_Load_BB.c_input_BB[i], c_Load_BB.c_input_BB_1[i]))
+                                {
+                                    if_equal = true;
+                                    break;
+                                }
+                            }
+                        }
+
+
+                        //计算返回值与初始不等
+
+                        if (if_equal == false)
+                        {
+                            
+                            // If the inputs have not changed, results are compared for every belt,
+                            // whatever its link. Any one difference marks every loaded link for
+                            // rewriting. D is not part of this comparison.
+                            for (int i = 0; i < c_Load_BB.NUM; i++)
+                            {
+                                if ((c_arry_AA.c_arry_aa[i].m_w_结构件重 != c_arry_AA.c_arry_aa_1[i].m_w_结构件重) ||
+                                    (c_arry_AA.c_arry_aa[i].m_w_设备重 != c_arry_AA.c_arry_aa_1[i].m_w_设备重) ||
+                                    (c_arry_AA.c_arry_aa[i].m_X_电机功率 != c_arry_AA.c_arry_aa_1[i].m_X_电机功率) ||
+                                    (c_arry_AA.c_arry_aa[i].m_输送带长度 != c_arry_AA.c_arry_aa_1[i].m_输送带长度))
+                                {
+                                    if_equal = true;
+                                    break;
+                                }
+                            }
+                        }
+
+
+
+                        if (if_equal)
+                        {
+                            //更新连接
+
+                            //卸载
+                            ISaveSharedCoordinatesCallback m_Sscl = null;
+                            // Unloaded before opening so the file can be edited, saved and then
+                            // reloaded.
+                            c_linkType.Unload(m_Sscl);
+
+                            //打开RVT做相应处理
+                            Document c_doc = app.OpenDocumentFile(m_name);
+                            Transaction c_trans = new Transaction(c_doc);
+                            c_trans.Start("EditLink");
+                            string Idname = rli.Id.ToString();
+
+
+
+                            for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                            {
+                                ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
+                                Element win = c_doc.GetElement(Idg);
+                                if (win != null)
+                                {
+                                    Parameter param2;
+
+
+                                   
+
+
+                                    param2 = win.LookupParameter("重量_设备");
+                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_w_设备重);
+                                    param2 = win.LookupParameter("重量_结构件");
+                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_w_结构件重);
+                                    param2 = win.LookupParameter("功率");
+                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
+
+
+                                    double O2 = C_public_tool.Trans_mm_to_ich(c_arry_AA.c_arry_aa[ok].D);
+
+                                    param2 = win.LookupParameter("D_头轮");
+                                    param2.Set(O2);
+                                    double f = c_arry_AA.c_arry_aa[ok].m_输送带长度;
+
+                                    param2 = win.LookupParameter("L_输送带长度");
+                                    param2.Set(f);
+
+
+
+
+                               
+                                }
+
+
+
+
+                            }
+
+                            c_trans.Commit();
+
+                            // Save comes before Close(false), and only then Load, so the reloaded
+                            // link holds the new values.
+                            c_doc.Save();
+                            c_doc.Close(false);
+
+                            c_linkType.Load();
+
+                        }
+                    }
+                }
+
+
+
+
+
+
+
+
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+
+
+            // Runs whether or not the try block succeeded.
+            c_Load_BB.Record();
+
+        }
+
+
+        public string GetName()
+        {
+            return "NewWall";
+        }
+
+
+
+
+
+
+    }
+}

@@ -1,0 +1,21 @@
+using Autodesk.Revit.DB;
+
+namespace Calcu_W
+{
+    /// <summary>
+    /// Bend-pulley lookup by width, diameter and allowable resultant force. It gives the plain-face
+    /// and rubber-face weights and the drawing number.
+    /// </summary>
+    public class W9
+    {
+
+        //tool 
+        public double m_B;                  //m
+        public double m_D;                  //m
+        public double m_许用合力;           //m    
+                                            //读取表格获得
+        public double m_w_改向光面;         //m  //改
+        public double m_w_改向胶面;         //m  //改
+        public string m_图号;               //m
+    }
+}
