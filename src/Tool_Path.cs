@@ -21,9 +21,9 @@ namespace Calcu_W
         public string Dir_working = null; //m
         public Tool_Path()
         {
-            // The template and result workbooks are read from this share. The paths are fixed
-            // whenever an instance is created.
-            Dir_sever = @"\\203.0.113.10\designshare\共享\Revit2020";
+            // The template and result workbooks are read from the share the settings name. The
+            // paths are fixed whenever an instance is created.
+            Dir_sever = Properties.Settings.Default.Dir_sever;
 
             // The constructor creates the local work folder on disk when it does not exist.
             Dir_working = Get_Dir_working();//m
@@ -91,7 +91,18 @@ namespace Calcu_W
         {
             string Dir_D = "D:\\GY_BIM工作目录\\Revit2020";
             string Dir_C = "C:\\GY_BIM工作目录\\Revit2020";
+            // A working folder set in the settings takes the place of the D: or C: choice.
+            string Dir_S = Properties.Settings.Default.Dir_working;
 
+            if (Dir_S != "")
+            {
+                if (Directory.Exists(Dir_S) == false)
+                {
+                    Directory.CreateDirectory(Dir_S);
+                }
+                return Dir_S;
+            }
+            else
             if (Directory.Exists("D:\\"))
             {
                 if (Directory.Exists(Dir_D) == false)
