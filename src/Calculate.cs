@@ -488,7 +488,7 @@ namespace Calcu_W
         }
         else
         {
-            LJ_E = qbg * Math.Abs(LJ_D) / Math.Tan(m_BO) * m_W1 + LJ_qb * LJ_D;
+            LJ_E = qbg * Math.Abs(LJ_D) / Math.Tan(3.1416 * m_BO / 180) * m_W1 + LJ_qb * LJ_D;
         }
         
         double LJ_F = qbg_x * m_LH2 * m_W2 - m_qd * m_H2;
@@ -500,7 +500,7 @@ namespace Calcu_W
         double LJ_X = Math.Exp(m_MU * double_pai) *LJ_H/ (Math.Exp(m_MU * double_pai)-1);
         double LJ_Y;
         double Smin;
-        double LJ_LJ = 5 * LJ_qb * Math.Cos(m_BO);
+        double LJ_LJ = 5 * LJ_qb * Math.Cos(3.1416 * m_BO / 180);
         double SP = LJ_X - LJ_H;
         double S33,S3,Ln_LJ, SS,LJ_Smax,SW,SA;
         // Tensions are chained around the belt from the drive. The signs of the segment

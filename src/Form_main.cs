@@ -2338,6 +2338,12 @@ namespace Calcu_W
 
             int i = 0;
             i=DGV_Belt_List.CurrentCell.RowIndex;
+            // Mono raises no RowsAdded for a row typed into the new-row line, so a row that has no
+            // stored entry yet gets it here, before its name is copied.
+            if (m_if_init_complete && i >= c_Load_BB.NUM)
+            {
+                DGV_Belt_List_RowsAdded(sender, null);
+            }
             DGV_Belt_Message[0, 0].Value = DGV_Belt_List[1, i].Value;
         }
 

@@ -345,10 +345,10 @@ namespace Calcu_W
                         throw a;
                     }
                     m_arry_i++;
-                    // Diameter is in metres here, bounded to 0 to 2. The tail pulley diameter at
-                    // the end of the row is in millimetres.
-                    c_arry_A3[m_row].m_D_传动滚筒直径 = Convert.ToDouble(splitList[m_arry_i]);//m
-                    if (c_arry_A3[m_row].m_D_传动滚筒直径 < 0 || c_arry_A3[m_row].m_D_传动滚筒直径 > 2)
+                    // Diameter is in millimetres, bounded to 0 to 2000, like the tail pulley
+                    // diameter at the end of the row.
+                    c_arry_A3[m_row].m_D_传动滚筒直径 = Convert.ToDouble(splitList[m_arry_i]);//mm
+                    if (c_arry_A3[m_row].m_D_传动滚筒直径 < 0 || c_arry_A3[m_row].m_D_传动滚筒直径 > 2000)
                     {
                         string Eerror_str = "读出的值为" + c_arry_A3[m_row].m_D_传动滚筒直径.ToString() + "， data文件， A3表， 第" + m_row.ToString() + "行，m_D_传动滚筒直径,这一列出现错误";
                         Exception a = new Exception(Eerror_str);

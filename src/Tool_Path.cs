@@ -21,9 +21,10 @@ namespace Calcu_W
         public string Dir_working = null; //m
         public Tool_Path()
         {
-            // The template and result workbooks are read from the share the settings name. The
-            // paths are fixed whenever an instance is created.
-            Dir_sever = Properties.Settings.Default.Dir_sever;
+            // The template and result workbooks are read from the share the settings name; a
+            // relative setting is taken from the current folder. The paths are fixed whenever an
+            // instance is created.
+            Dir_sever = Path.GetFullPath(Properties.Settings.Default.Dir_sever);
 
             // The constructor creates the local work folder on disk when it does not exist.
             Dir_working = Get_Dir_working();//m
@@ -100,7 +101,7 @@ namespace Calcu_W
                 {
                     Directory.CreateDirectory(Dir_S);
                 }
-                return Dir_S;
+                return Path.GetFullPath(Dir_S);
             }
             else
             if (Directory.Exists("D:\\"))
