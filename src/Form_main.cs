@@ -2339,12 +2339,13 @@ namespace Calcu_W
             int i = 0;
             i=DGV_Belt_List.CurrentCell.RowIndex;
             // Mono raises no RowsAdded for a row typed into the new-row line, so a row that has no
-            // stored entry yet gets it here, before its name is copied.
+            // stored entry yet gets it here, before its name is copied. Until the line is
+            // committed, Mono shows its cells empty, so the name is taken as edited.
             if (m_if_init_complete && i >= c_Load_BB.NUM)
             {
                 DGV_Belt_List_RowsAdded(sender, null);
             }
-            DGV_Belt_Message[0, 0].Value = DGV_Belt_List[1, i].Value;
+            DGV_Belt_Message[0, 0].Value = DGV_Belt_List[1, i].EditedFormattedValue;
         }
 
         private void BT_Open_Dir_Click(object sender, EventArgs e)

@@ -17,21 +17,26 @@ static class Ui
     public static Queue<DialogResult> Answers = new Queue<DialogResult>();
     public static Queue<string> Files = new Queue<string>();
     private static System.Windows.Forms.Timer s_timer;
+    private static ApplicationSettingsBase s_settings;
 
     static Ui()
     {
         // Mono reads no settings file for an assembly in a test domain, so the values of this
         // project's App.config are handed on here.
         ClientSettingsSection section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/Calcu_W.Properties.Settings");
-        ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Form_main).Assembly.GetType("Calcu_W.Properties.Settings").GetProperty("Default").GetValue(null);
+        s_settings = (ApplicationSettingsBase)typeof(Form_main).Assembly.GetType("Calcu_W.Properties.Settings").GetProperty("Default").GetValue(null);
         foreach (SettingElement e in section.Settings)
         {
-            settings[e.Name] = e.Value.ValueXml.InnerText;
+            s_settings[e.Name] = e.Value.ValueXml.InnerText;
         }
     }
 
     public static Result Start(string command, string model, out Form_main form)
     {
+        foreach (Form f in Open_forms())
+        {
+            f.Close();
+        }
         Messages.Clear();
         Answers.Clear();
         Files.Clear();
@@ -85,6 +90,30 @@ static class Ui
         Pump();
     }
 
+    // Types a conveyor into the new row of the list and its width, throughput, length and height
+    // into the details, then fills the other fields with 填写默认值.
+    public static void Type_conveyor(Form_main form, string name, params string[] cells)
+    {
+        DataGridView list = Get<DataGridView>(form, "DGV_Belt_List");
+        int row = list.Rows.Count - 1;
+        list.CurrentCell = list[1, row];
+        list.BeginEdit(true);
+        list.EditingControl.Text = name;
+        typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { Keys.Enter });
+        list.CurrentCell = list[1, row];
+        DataGridView details = Get<DataGridView>(form, "DGV_Belt_Message");
+        for (int i = 0; i < cells.Length; i++)
+        {
+            details[i + 1, 0].Value = cells[i];
+        }
+        Click(form, "BT_默认值");
+    }
+
+    public static void Setting(string name, string value)
+    {
+        s_settings[name] = value;
+    }
+
     // Registers Excel 2016 as its installer does, or removes it. The key is spelt as
     // Tool_File.panduan reads it, so that Mono's cache of open keys sees the change.
     public static void Excel(bool installed)
@@ -114,12 +143,7 @@ static class Ui
 
     private static void Answer()
     {
-        Form[] forms = new Form[Application.OpenForms.Count];
-        for (int i = 0; i < forms.Length; i++)
-        {
-            forms[i] = Application.OpenForms[i];
-        }
-        foreach (Form f in forms)
+        foreach (Form f in Open_forms())
         {
             if (f.GetType().Name == "MessageBoxForm")
             {
@@ -141,6 +165,16 @@ static class Ui
                 ((Button)Field(dialog, "openSaveButton")).PerformClick();
             }
         }
+    }
+
+    private static Form[] Open_forms()
+    {
+        Form[] forms = new Form[Application.OpenForms.Count];
+        for (int i = 0; i < forms.Length; i++)
+        {
+            forms[i] = Application.OpenForms[i];
+        }
+        return forms;
     }
 
     private static object Field(object o, string name)
