@@ -1438,7 +1438,7 @@ namespace Calcu_W
                 MessageBox.Show("当前列表中没有任何内容！");
                 return;
             }
-            if (DGV_Belt_List.Rows.Count <= 1)
+            if (c_Load_BB.NUM <= 1)
             {
                 MessageBox.Show("至少要保留一行！");
                 return;
@@ -2278,14 +2278,14 @@ namespace Calcu_W
 
             if ((bool) DGV_Belt_List.Rows[0].Cells[Check.Name].Value == true)
             {
-                for (int i = 0; i < DGV_Belt_List.Rows.Count; i++)
+                for (int i = 0; i < c_Load_BB.NUM; i++)
                 {
                     DGV_Belt_List.Rows[i].Cells[Check.Name].Value = false;
                     c_Load_BB.c_input_BB[i].if_checked = false;
                 }
             }
             else {
-                for (int i = 0; i < DGV_Belt_List.Rows.Count; i++)
+                for (int i = 0; i < c_Load_BB.NUM; i++)
                 {
                     DGV_Belt_List.Rows[i].Cells[Check.Name].Value = true;
                     c_Load_BB.c_input_BB[i].if_checked = true;
@@ -2351,9 +2351,16 @@ namespace Calcu_W
         private void BT_Open_Dir_Click(object sender, EventArgs e)
         {
             // Opens the last result file written in this session with its associated program.
-            // Process.Start throws while no export has happened yet, because the path is still
-            // null.
-            Process.Start(m_output_file_Local);
+            // Mono hands no document to a program, so there xdg-open is asked to. Process.Start
+            // throws on Windows while no export has happened yet, because the path is still null.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + m_output_file_Local + "\"");
+            }
+            else
+            {
+                Process.Start(m_output_file_Local);
+            }
         }
     }
 }
