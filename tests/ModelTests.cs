@@ -1,0 +1,96 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Calcu_W;
+using Xunit;
+
+public class ModelTests
+{
+    // The value a model file gives a parameter of an element.
+    private static string Value(string model, int id, string name)
+    {
+        bool inside = false;
+        foreach (string line in File.ReadAllLines(model))
+        {
+            string[] f = line.Split('\t');
+            if (f[0] == "element")
+            {
+                inside = f[1] == id.ToString();
+            }
+            else if (inside && f[1] == name)
+            {
+                return f[2];
+            }
+        }
+        return null;
+    }
+
+    private static double Number(string model, int id, string name)
+    {
+        return double.Parse(Value(model, id, name), CultureInfo.InvariantCulture);
+    }
+
+    [Fact]
+    public void Saved_inputs_reach_the_model_and_the_changed_link()
+    {
+        Ui.Excel(true);
+        string host = Ui.Model("host.model");
+        string link = Path.Combine(Path.GetDirectoryName(host), "link.model");
+        Form_main form;
+        Ui.Start("Main_Model", host, out form);
+        DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
+        DataGridView details = Ui.Get<DataGridView>(form, "DGV_Belt_Message");
+        details[2, 0].Value = "350";
+        list.CurrentCell = list[1, 2];
+        details[2, 0].Value = "180";
+        Ui.Get<TextBox>(form, "textBox_导料槽长").Text = "7";
+        string input = Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—输入模板.xls");
+        Ui.Files.Enqueue(input);
+        Ui.Click(form, "BT_save");
+        Assert.Empty(Ui.Messages);
+        Assert.True(File.Exists(input));
+        Assert.Equal(180, Number(link, 3001, "运量"));
+        Assert.Equal(7, Number(link, 3001, "导料槽长_m"));
+        Assert.Equal("BC-3", Value(link, 3001, "胶带机名称"));
+
+        // An unchanged link is not written again.
+        File.SetLastWriteTimeUtc(link, new DateTime(2000, 1, 1));
+        Ui.Click(form, "BT_save");
+        Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTimeUtc(link));
+        Assert.NotNull(form.c_Load_BB.c_input_BB[2]);
+
+        Ui.Close(form);
+        Assert.Equal(new[] { "确认要关闭?" }, Ui.Messages);
+        Assert.Equal(350, Number(host, 1001, "运量"));
+        Assert.Equal(600, Number(host, 1002, "运量"));
+        Assert.Equal(180, Number(link, 3001, "运量"));
+    }
+
+    [Fact]
+    public void Saved_results_reach_the_model_and_its_link()
+    {
+        Ui.Excel(true);
+        string host = Ui.Model("host.model");
+        string link = Path.Combine(Path.GetDirectoryName(host), "link.model");
+        Form_main form;
+        Ui.Start("Main_Model", host, out form);
+        Ui.Click(form, "BT_Select_All");
+        string input = Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—输入模板.xls");
+        Ui.Files.Enqueue(input);
+        Ui.Click(form, "button_单条估重");
+        Ui.Click(form, "button_保存估重结果");
+        Assert.Equal(new[] { "计算完成", "计算结果保存完成,\n计算结果保存到输入表格相同的目录下！" }, Ui.Messages);
+        Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—详细结果.xls")));
+        AA[] results = form.c_arry_AA.c_arry_aa;
+        Assert.Equal(results[2].m_X_电机功率, Number(link, 3001, "功率"));
+        Assert.Equal(results[2].m_w_设备重, Number(link, 3001, "重量_设备"), 6);
+
+        Ui.Close(form);
+        Assert.Equal(results[0].m_X_电机功率, Number(host, 1001, "功率"));
+        Assert.Equal(results[1].m_w_结构件重, Number(host, 1002, "重量_结构件"), 6);
+        Assert.Equal(results[0].D / 304.8, Number(host, 1001, "D_头轮"), 6);
+        Assert.Equal(results[1].m_输送带长度, Number(host, 1002, "L_输送带长度"), 6);
+        Assert.True(results[0].D >= 500);
+    }
+}
