@@ -16,7 +16,7 @@ namespace Autodesk.Revit.DB
 {
     public enum BuiltInCategory
     {
-        OST_GenericModel = -2000151
+        OST_GenericModel
     }
 
     public class Color
