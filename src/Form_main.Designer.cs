@@ -243,7 +243,6 @@ namespace Calcu_W
             this.dataGridViewTextBoxColumn82.HeaderText = "影长/m";
             this.dataGridViewTextBoxColumn82.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn82.Name = "dataGridViewTextBoxColumn82";
-            this.dataGridViewTextBoxColumn82.ReadOnly = true;
             this.dataGridViewTextBoxColumn82.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridViewTextBoxColumn82.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -258,7 +257,6 @@ namespace Calcu_W
             this.dataGridViewTextBoxColumn84.HeaderText = "机高/m";
             this.dataGridViewTextBoxColumn84.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn84.Name = "dataGridViewTextBoxColumn84";
-            this.dataGridViewTextBoxColumn84.ReadOnly = true;
             this.dataGridViewTextBoxColumn84.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridViewTextBoxColumn84.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 

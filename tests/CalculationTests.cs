@@ -46,7 +46,7 @@ public class CalculationTests
         Assert.Equal(800, form.c_arry_AA.c_arry_aa[0].m_B);
         Assert.Equal("BC-1(计算带宽有变动)", form.c_arry_AA.c_arry_aa[0].m_M);
 
-        Ui.Get<DataGridView>(form, "DGV_Belt_Message")[2, 0].Value = "5000";
+        Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 2, 0, "5000");
         Ui.Get<ComboBox>(form, "comboBox_带速").Text = "1.0";
         Ui.Messages.Clear();
         Ui.Click(form, "button_单条估重");

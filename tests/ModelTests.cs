@@ -41,9 +41,10 @@ public class ModelTests
         Ui.Start("Main_Model", host, out form);
         DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
         DataGridView details = Ui.Get<DataGridView>(form, "DGV_Belt_Message");
-        details[2, 0].Value = "350";
+        Ui.Type(details, 2, 0, "350");
         list.CurrentCell = list[1, 2];
-        details[2, 0].Value = "180";
+        Ui.Type(details, 2, 0, "180");
+        Assert.Throws<InvalidOperationException>(() => Ui.Type(details, 3, 0, "60"));
         Ui.Get<TextBox>(form, "textBox_导料槽长").Text = "7";
         string input = Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—输入模板.xls");
         Ui.Files.Enqueue(input);

@@ -58,7 +58,7 @@ public class SpreadsheetTests
         Assert.Equal(dir, File.ReadAllLines(Path.Combine("work", "UserData", "Calcu_W_User_Path.txt"))[0]);
 
         // Saving again rewrites the workbook that was read.
-        Ui.Get<DataGridView>(form, "DGV_Belt_Message")[2, 0].Value = "350";
+        Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 2, 0, "350");
         Ui.Click(form, "BT_save");
         Assert.Equal(350, Sheet(input, "Sheet1").GetRow(1).GetCell(2).NumericCellValue);
 
@@ -94,19 +94,13 @@ public class SpreadsheetTests
         Ui.Get<ComboBox>(form, "comboBox_带速").Text = "2.0";
         Ui.Get<TextBox>(form, "textBox_锰钢衬板厚度").Text = "12";
         DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
-        list.CurrentCell = list[1, 1];
-        list.BeginEdit(true);
-        list.EditingControl.Text = "BC-2";
-        typeof(DataGridView).GetMethod("ProcessEnterKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { Keys.Enter });
+        Ui.Type(list, 1, 1, "BC-2");
         BB added = form.c_Load_BB.c_input_BB[1];
         Assert.Equal(2, form.c_Load_BB.NUM);
         Assert.True((bool)list[2, 1].Value);
         Assert.Equal(new object[] { 2.0, 12.0, 108 }, new object[] { added.V_带速, added.CB_衬板厚, added.TG_托辊d });
 
-        list.CurrentCell = list[1, 0];
-        list.BeginEdit(true);
-        list.EditingControl.Text = "BC-1A";
-        list.EndEdit();
+        Ui.Type(list, 1, 0, "BC-1A");
         list.CurrentCell = list[1, 1];
         Assert.Equal("BC-1A", form.c_Load_BB.c_input_BB[0].M_名称);
 
@@ -139,7 +133,7 @@ public class SpreadsheetTests
 
         typeof(Form_main).GetMethod("comboBox_托辊直径_DropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         Assert.Equal(new object[] { "108", "133", "159" }, new System.Collections.ArrayList(idler.Items).ToArray());
-        Ui.Get<DataGridView>(form, "DGV_Belt_Message")[1, 0].Value = "1600";
+        Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 1, 0, "1600");
         Assert.Equal("159", idler.Text);
 
         Calculate(form, Path.Combine(Folder(), "a.xls"));

@@ -96,17 +96,26 @@ static class Ui
     {
         DataGridView list = Get<DataGridView>(form, "DGV_Belt_List");
         int row = list.Rows.Count - 1;
-        list.CurrentCell = list[1, row];
-        list.BeginEdit(true);
-        list.EditingControl.Text = name;
-        typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { Keys.Enter });
+        Type(list, 1, row, name);
         list.CurrentCell = list[1, row];
         DataGridView details = Get<DataGridView>(form, "DGV_Belt_Message");
         for (int i = 0; i < cells.Length; i++)
         {
-            details[i + 1, 0].Value = cells[i];
+            Type(details, i + 1, 0, cells[i]);
         }
         Click(form, "BT_默认值");
+    }
+
+    // Types into a cell of a grid and presses Enter, as the user does.
+    public static void Type(DataGridView grid, int column, int row, string text)
+    {
+        grid.CurrentCell = grid[column, row];
+        if (grid.CurrentCell.ReadOnly || !(grid.IsCurrentCellInEditMode || grid.BeginEdit(true)))
+        {
+            throw new InvalidOperationException("The cell cannot be edited.");
+        }
+        grid.EditingControl.Text = text;
+        typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
     }
 
     public static void Setting(string name, string value)
