@@ -18,7 +18,7 @@ public class CalculationTests
         Form_main form;
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "800", "300", "50", "5");
-        Ui.Files.Enqueue(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls"));
+        Ui.Files.Enqueue(Path.Combine(Ui.Folder(), "a.xls"));
         Ui.Click(form, "button_单条估重");
         Assert.Equal(new[] { "计算完成" }, Ui.Messages);
         Assert.Equal("80A501", Text(form, "textBox_传动滚筒"));
@@ -40,7 +40,7 @@ public class CalculationTests
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "500", "600", "50", "5");
         Ui.Get<ComboBox>(form, "comboBox_托辊直径").Text = "89";
-        Ui.Files.Enqueue(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls"));
+        Ui.Files.Enqueue(Path.Combine(Ui.Folder(), "a.xls"));
         Ui.Click(form, "button_单条估重");
         Assert.Equal(new[] { "计算完成" }, Ui.Messages);
         Assert.Equal(800, form.c_arry_AA.c_arry_aa[0].m_B);
@@ -70,10 +70,10 @@ public class CalculationTests
     [Fact]
     public void A_table_value_out_of_range_stops_loading()
     {
-        string share = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string share = Ui.Folder();
         string data = Path.Combine(share, "IXNOTIX", "胶带机估重", "Data");
         Directory.CreateDirectory(data);
-        foreach (string file in Directory.GetFiles(Path.Combine("..", "..", "..", "..", "share", "IXNOTIX", "胶带机估重", "Data")))
+        foreach (string file in Directory.GetFiles(Ui.Repository("share", "IXNOTIX", "胶带机估重", "Data")))
         {
             File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
         }
@@ -83,7 +83,7 @@ public class CalculationTests
         a3[2] = string.Join("\t", cells);
         File.WriteAllLines(Path.Combine(data, "A3.txt"), a3);
         Ui.Excel(true);
-        Ui.Setting("Dir_sever", share);
+        string before = Ui.Setting("Dir_sever", share);
         try
         {
             Form_main form;
@@ -93,7 +93,7 @@ public class CalculationTests
         }
         finally
         {
-            Ui.Setting("Dir_sever", "../../../../share");
+            Ui.Setting("Dir_sever", before);
         }
     }
 

@@ -8,13 +8,6 @@ using Xunit;
 
 public class SpreadsheetTests
 {
-    private static string Folder()
-    {
-        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(dir);
-        return dir;
-    }
-
     private static ISheet Sheet(string file, string name)
     {
         using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read))
@@ -33,7 +26,7 @@ public class SpreadsheetTests
     [Fact]
     public void Saved_input_reads_back_and_bad_files_are_refused()
     {
-        string dir = Folder();
+        string dir = Ui.Folder();
         string input = Path.Combine(dir, "甲工程胶带机估重—输入模板.xls");
         Form_main form;
         Ui.Start("Main_Excel", null, out form);
@@ -78,7 +71,7 @@ public class SpreadsheetTests
         Assert.StartsWith("读取excel 失败 ,错误类型： 读取数据表格错误：BC-2: 运量 = 很多 , ", Ui.Messages[0]);
 
         string empty = Path.Combine(dir, "empty.xls");
-        File.Copy(Path.Combine("..", "..", "..", "..", "share", "GYPDM", "胶带机估重", "XXX工程胶带机估重—输入模板.xls"), empty);
+        File.Copy(Ui.Repository("share", "GYPDM", "胶带机估重", "XXX工程胶带机估重—输入模板.xls"), empty);
         Ui.Files.Enqueue(empty);
         Ui.Click(form, "BT_Load");
         Assert.Equal("无法读入一个空文件!", Ui.Messages[1]);
@@ -136,7 +129,7 @@ public class SpreadsheetTests
         Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 1, 0, "1600");
         Assert.Equal("159", idler.Text);
 
-        Calculate(form, Path.Combine(Folder(), "a.xls"));
+        Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
         Assert.NotEqual("", Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
         chute.Text = "10";
         Assert.Equal("", Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
@@ -154,7 +147,7 @@ public class SpreadsheetTests
     [Fact]
     public void Drive_power_change_recalculates_and_results_are_saved_and_opened()
     {
-        string dir = Folder();
+        string dir = Ui.Folder();
         Form_main form;
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "800", "300", "50", "5");
@@ -178,7 +171,7 @@ public class SpreadsheetTests
         Assert.Equal("EP-100", Sheet(result, "输送带").GetRow(3).GetCell(3).StringCellValue);
         Assert.Null(Sheet(result, "输送带").GetRow(4));
 
-        string bin = Folder();
+        string bin = Ui.Folder();
         File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(bin, "opened") + "\"\n");
         System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
         string path = Environment.GetEnvironmentVariable("PATH");

@@ -118,9 +118,26 @@ static class Ui
         typeof(DataGridView).GetMethod("ProcessEnterKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Enter });
     }
 
-    public static void Setting(string name, string value)
+    // Sets a setting of the add-in and gives back its value before.
+    public static string Setting(string name, string value)
     {
+        string before = (string)s_settings[name];
         s_settings[name] = value;
+        return before;
+    }
+
+    // A new empty folder.
+    public static string Folder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    // A path in the repository, taken from the folder the tests run in.
+    public static string Repository(params string[] names)
+    {
+        return Path.Combine("..", "..", "..", "..", Path.Combine(names));
     }
 
     // Registers Excel 2016 as its installer does, or removes it. The key is spelt as
@@ -141,9 +158,8 @@ static class Ui
     // A copy of a model of stubs/sample in a new folder, so that a test may change it.
     public static string Model(string name)
     {
-        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(dir);
-        foreach (string file in Directory.GetFiles(Path.Combine("..", "..", "..", "..", "stubs", "sample")))
+        string dir = Folder();
+        foreach (string file in Directory.GetFiles(Repository("stubs", "sample")))
         {
             File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
         }
