@@ -1517,9 +1517,9 @@ namespace Calcu_W
             }
 
             bool if_checked = false;
-            for (int i = 0; i < DGV_Belt_List.Rows.Count; i++) {
-                // The Check cells must hold a bool. A null value here would make the cast throw,
-                // and this loop is outside the try block.
+            for (int i = 0; i < c_Load_BB.NUM; i++) {
+                // The Check cells of the stored conveyors hold a bool; the new-row line after them
+                // holds none, so it is not read.
                 if ( (bool) DGV_Belt_List.Rows[i].Cells[Check.Name].Value == true)
                 {
                     if_checked = true;

@@ -32,7 +32,10 @@ public class StartTests
         Assert.Equal(2002, form.c_Load_BB.c_input_BB[2].Id_Link);
         Assert.Equal(800, form.c_Load_BB.c_input_BB[0].B_带宽);
         Assert.False(Ui.Get<Button>(form, "BT_Load").Enabled);
+        // None is checked yet, so the calculation does nothing.
+        Ui.Click(form, "button_单条估重");
         Assert.Empty(Ui.Messages);
+        Assert.False(form.c_arry_AA.c_arry_aa[0].if_calculated);
         Ui.Close(form);
     }
 
