@@ -40,6 +40,18 @@ public class StartTests
     }
 
     [Fact]
+    public void Main_Model_leaves_out_an_unloaded_link()
+    {
+        Ui.Excel(true);
+        string model = Ui.Model("host.model");
+        File.WriteAllText(model, File.ReadAllText(model).Replace("link\tlink.model\t1", "link\tlink.model\t0"));
+        Form_main form;
+        Ui.Start("Main_Model", model, out form);
+        Assert.Equal(2, form.c_Load_BB.NUM);
+        Ui.Close(form);
+    }
+
+    [Fact]
     public void Main_Model_refuses_without_Excel_and_without_conveyors()
     {
         Form_main form;
