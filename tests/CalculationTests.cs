@@ -18,8 +18,7 @@ public class CalculationTests
         Form_main form;
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "800", "300", "50", "5");
-        Ui.Files.Enqueue(Path.Combine(Ui.Folder(), "a.xls"));
-        Ui.Click(form, "button_单条估重");
+        Ui.Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
         Assert.Equal(new[] { "计算完成" }, Ui.Messages);
         Assert.Equal("80A501", Text(form, "textBox_传动滚筒"));
         Assert.Equal("18.5", Text(form, "comboBox_驱动功率"));
@@ -40,8 +39,7 @@ public class CalculationTests
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "500", "600", "50", "5");
         Ui.Get<ComboBox>(form, "comboBox_托辊直径").Text = "89";
-        Ui.Files.Enqueue(Path.Combine(Ui.Folder(), "a.xls"));
-        Ui.Click(form, "button_单条估重");
+        Ui.Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
         Assert.Equal(new[] { "计算完成" }, Ui.Messages);
         Assert.Equal(800, form.c_arry_AA.c_arry_aa[0].m_B);
         Assert.Equal("BC-1(计算带宽有变动)", form.c_arry_AA.c_arry_aa[0].m_M);

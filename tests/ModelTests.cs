@@ -78,8 +78,7 @@ public class ModelTests
         Ui.Start("Main_Model", host, out form);
         Ui.Click(form, "BT_Select_All");
         string input = Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—输入模板.xls");
-        Ui.Files.Enqueue(input);
-        Ui.Click(form, "button_单条估重");
+        Ui.Calculate(form, input);
         Ui.Click(form, "button_保存估重结果");
         Assert.Equal(new[] { "计算完成", "计算结果保存完成,\n计算结果保存到输入表格相同的目录下！" }, Ui.Messages);
         Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—详细结果.xls")));

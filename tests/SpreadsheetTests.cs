@@ -16,13 +16,6 @@ public class SpreadsheetTests
         }
     }
 
-    private static void Calculate(Form_main form, string input)
-    {
-        Ui.Files.Enqueue(input);
-        Ui.Click(form, "button_单条估重");
-        Assert.Equal("计算完成", Ui.Messages[Ui.Messages.Count - 1]);
-    }
-
     [Fact]
     public void Saved_input_reads_back_and_bad_files_are_refused()
     {
@@ -129,7 +122,8 @@ public class SpreadsheetTests
         Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 1, 0, "1600");
         Assert.Equal("159", idler.Text);
 
-        Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
+        Ui.Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
+        Assert.Equal("计算完成", Ui.Messages[Ui.Messages.Count - 1]);
         Assert.NotEqual("", Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
         chute.Text = "10";
         Assert.Equal("", Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
@@ -152,7 +146,8 @@ public class SpreadsheetTests
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "800", "300", "50", "5");
         Ui.Type_conveyor(form, "BC-2", "1000", "600", "120", "8");
-        Calculate(form, Path.Combine(dir, "甲工程胶带机估重—输入模板.xls"));
+        Ui.Calculate(form, Path.Combine(dir, "甲工程胶带机估重—输入模板.xls"));
+        Assert.Equal("计算完成", Ui.Messages[Ui.Messages.Count - 1]);
         ComboBox power = Ui.Get<ComboBox>(form, "comboBox_驱动功率");
         string total = Ui.Get<TextBox>(form, "textBox_重量_合计").Text;
         typeof(Form_main).GetMethod("comboBox_驱动功率_DropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });

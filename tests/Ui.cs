@@ -106,6 +106,13 @@ static class Ui
         Click(form, "BT_默认值");
     }
 
+    // Clicks 估算及估重 and answers the dialog that asks where to save the input with a file.
+    public static void Calculate(Form_main form, string input)
+    {
+        Files.Enqueue(input);
+        Click(form, "button_单条估重");
+    }
+
     // Types into a cell of a grid and presses Enter, as the user does.
     public static void Type(DataGridView grid, int column, int row, string text)
     {
