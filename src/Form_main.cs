@@ -2338,10 +2338,11 @@ namespace Calcu_W
 
             int i = 0;
             i=DGV_Belt_List.CurrentCell.RowIndex;
-            // Mono raises no RowsAdded for a row typed into the new-row line, so a row that has no
-            // stored entry yet gets it here, before its name is copied. Until the line is
-            // committed, Mono shows its cells empty, so the name is taken as edited.
-            if (m_if_init_complete && i >= c_Load_BB.NUM)
+            // Mono raises no RowsAdded for a row typed into the new-row line, so a changed cell on a
+            // row that has no stored entry yet gives that row its entry here, before its name is
+            // copied. Until the line is committed, Mono shows its cells empty, so the name is taken
+            // as edited.
+            if (m_if_init_complete && e.RowIndex >= c_Load_BB.NUM)
             {
                 DGV_Belt_List_RowsAdded(sender, null);
             }

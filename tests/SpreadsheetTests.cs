@@ -100,6 +100,28 @@ public class SpreadsheetTests
     }
 
     [Fact]
+    public void Select_all_right_after_typing_adds_no_conveyor()
+    {
+        Form_main form;
+        Ui.Start("Main_Excel", null, out form);
+        Ui.Type_conveyor(form, "BC1");
+        Ui.Type_conveyor(form, "BC2");
+        Ui.Click(form, "BT_Select_All");
+        Ui.Click(form, "button_单条估重");
+        Assert.Empty(Ui.Messages);
+        Assert.Equal(2, form.c_Load_BB.NUM);
+
+        Ui.Click(form, "BT_Select_All");
+        string input = Path.Combine(Ui.Folder(), "a.xls");
+        Ui.Files.Enqueue(input);
+        Ui.Click(form, "BT_save");
+        ISheet sheet = Sheet(input, "Sheet1");
+        Assert.Equal(new[] { "BC1", "BC2" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(2).GetCell(0).StringCellValue });
+        Assert.Equal(2, sheet.LastRowNum);
+        Ui.Close(form);
+    }
+
+    [Fact]
     public void Fields_stay_with_their_conveyor_and_a_change_clears_the_results()
     {
         Form_main form;

@@ -90,13 +90,18 @@ static class Ui
         Pump();
     }
 
-    // Types a conveyor into the new row of the list and its width, throughput, length and height
-    // into the details, then fills the other fields with 填写默认值.
+    // Types a conveyor's name into the new row of the list; Enter leaves the current cell on the
+    // new-row line. Given its width, throughput, length and height, the user then clicks the
+    // conveyor's row, types them into the details and fills the other fields with 填写默认值.
     public static void Type_conveyor(Form_main form, string name, params string[] cells)
     {
         DataGridView list = Get<DataGridView>(form, "DGV_Belt_List");
         int row = list.Rows.Count - 1;
         Type(list, 1, row, name);
+        if (cells.Length == 0)
+        {
+            return;
+        }
         list.CurrentCell = list[1, row];
         DataGridView details = Get<DataGridView>(form, "DGV_Belt_Message");
         for (int i = 0; i < cells.Length; i++)
