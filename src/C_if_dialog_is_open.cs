@@ -13,10 +13,9 @@ namespace Calcu_W
         {
             try
             {
-                // FileMode.CreateNew throws if the file exists, and the empty catch swallows it.
-                // So only the first call after the file is deleted writes a value, and later calls
-                // change nothing.
-                FileStream fileStreame = new FileStream("C:\\GALSAZO_Revit_Tool\\Data\\Calu_W_data.txt", FileMode.CreateNew);
+                // FileMode.Create writes the flag over the one an earlier call left. A missing
+                // folder throws, and the empty catch swallows it.
+                FileStream fileStreame = new FileStream("C:\\GALSAZO_Revit_Tool\\Data\\Calu_W_data.txt", FileMode.Create);
                 fileStreame.Seek(0, SeekOrigin.Begin);
                 if (if_opened)
                 {

@@ -207,12 +207,8 @@ namespace Calcu_W
                 {
                     K4 *= 1.11;
                 }
-                else
-                {
-                    K4 = 1.00;
-                }
                 // The final K4 includes the 1.11 take-up multiplier only for take-up types 1 and
-                // 3. For any other type it is reset to 1, even when the wrap angle exceeds 240°.
+                // 3. For any other type it keeps the wrap-angle factor alone.
                 c_arry_AA.c_arry_aa[m_belt_i].m_K5 = K4;
 
 
@@ -284,15 +280,16 @@ namespace Calcu_W
             }
             c_arry_AA.c_arry_aa[m_belt_i].m_NC = Fn_c;
 
-            // Below 11 the power is used as is. Above that it gets a 1.1 margin and 0.94
-            // efficiency: for example 47 becomes 47 × 1.1 / 0.94 ≈ 55.0.
-            if (Fn_c < 11)
+            // The motor is sized on the magnitude of the power, so a generating belt is sized like
+            // a driving one. Below 11 the power is used as is. Above that it gets a 1.1 margin and
+            // 0.94 efficiency: for example 47 becomes 47 × 1.1 / 0.94 ≈ 55.0.
+            if (Math.Abs(Fn_c) < 11)
             {
-                Nl_design_positive = Fn_c;
+                Nl_design_positive = Math.Abs(Fn_c);
             }
             else
             {
-                Nl_design_positive = 1.1 * Fn_c / 0.94;
+                Nl_design_positive = 1.1 * Math.Abs(Fn_c) / 0.94;
             }
             c_arry_AA.c_arry_aa[m_belt_i].m_ND = Math.Abs(Nl_design_positive);
 
@@ -482,7 +479,7 @@ namespace Calcu_W
         {
             LJ_D = Math.Abs(m_H4);
         }
-        if (m_BO < 0)
+        if (m_BO <= 0)
         {
             LJ_E = 0;
         }
@@ -779,7 +776,7 @@ namespace Calcu_W
                 {
                     m_LJ = 0;
                 }
-                double m_B = c_Load_BB.c_input_BB[m_belt_i].B_带宽;
+                double m_B = c_arry_AA.c_arry_aa[m_belt_i].m_B;
 
                 // Take-up weight is based on PT = 2.1·SW. Vertical and secondary take-ups subtract
                 // the device weight. The carriage type adds the carriage slope term and a 1.1
@@ -851,7 +848,7 @@ namespace Calcu_W
                     double S = 0;
                     if ((int)m_B == 500)
                     {
-                        S = (_A2.m_强度_B500) * 10 * 10;
+                        S = (_A2.m_强度_B500) * 10;
                     }
                     else if ((int)m_B == 650)
                     {

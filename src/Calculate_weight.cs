@@ -168,7 +168,7 @@ namespace Calcu_W
             if (m_D_头轮直径 == 500) { apex_diameter = 500; axle_diameter = 315; }
             else if (m_D_头轮直径 == 630) { apex_diameter = 630; axle_diameter = 400; }
             else if (m_D_头轮直径 == 800) { apex_diameter = 630; axle_diameter = 500; }
-            else if (m_D_头轮直径 == 1000) { apex_diameter = 500; axle_diameter = 630; }
+            else if (m_D_头轮直径 == 1000) { apex_diameter = 800; axle_diameter = 630; }
             else if (m_D_头轮直径 == 1250) { apex_diameter = 1000; axle_diameter = 800; }
             else if (m_D_头轮直径 == 1400) { apex_diameter = 1250; axle_diameter = 1000; }
             else if (m_D_头轮直径 == 1600) { apex_diameter = 1400; axle_diameter = 1250; }
@@ -188,6 +188,7 @@ namespace Calcu_W
                 double m_螺旋拉紧 = 2*c_Load_A.Get_W9(m_名称,c_Load_BB.c_input_BB[m_belt_i].M_名称,m_B_带宽,axle_diameter,c_arry_AA.c_arry_aa[m_belt_i].m_SW * 1.414 * 1.2);
                 double m_拉紧全套 = c_arry_AA.c_arry_aa[m_belt_i].m_P1 / 10 * 0.9;
                 c_arry_AA.c_arry_aa[m_belt_i].m_S_w_拉紧全套 = m_螺旋拉紧 + m_拉紧全套;
+                c_arry_AA.c_arry_aa[m_belt_i].m_J_w_车拉塔架 = 0;
 
                 // The stroke is based on loop length. Example: L_实长 = 100 and D = 1000 mm give m_W
                 // = 200 + 3.14 + 5 = 208.14 and a stroke of 208.14 × 0.015 / 2 + 3 ≈ 4.56 m, which
@@ -209,10 +210,13 @@ namespace Calcu_W
                 double m_拉紧全套 = c_arry_AA.c_arry_aa[m_belt_i].m_P1 / 10 * 0.9;
                 c_arry_AA.c_arry_aa[m_belt_i].m_S_w_拉紧全套 = m_拉紧全套 + m_w3.m_w_拉紧车;
                 c_arry_AA.c_arry_aa[m_belt_i].m_J_w_车拉塔架 = m_w3.m_w_塔架;
+                c_arry_AA.c_arry_aa[m_belt_i].m_J_w_导杆加支座 = 0;
             }
             else if (c_Load_BB.c_input_BB[m_belt_i].LJ_拉紧_输入 == 3)//液压拉紧
             {
                 c_arry_AA.c_arry_aa[m_belt_i].m_S_w_拉紧全套 = m_w3.m_w_拉紧车 + m_w3.m_w_液压拉紧装置;
+                c_arry_AA.c_arry_aa[m_belt_i].m_J_w_车拉塔架 = 0;
+                c_arry_AA.c_arry_aa[m_belt_i].m_J_w_导杆加支座 = 0;
             }
             else if (c_Load_BB.c_input_BB[m_belt_i].LJ_拉紧_输入 == 0)//螺旋拉紧
             {
@@ -378,9 +382,9 @@ namespace Calcu_W
                 MessageBox.Show (c_arry_AA.c_arry_aa[m_belt_i].m_M +
                   "带强太大，选不到织物输送带，请自选钢芯带，并人工计算质量");
             }
-            // This relies on the marker string set in the branch above; the two literals must
-            // match exactly.
-            if (c_arry_AA.c_arry_aa[m_belt_i].m_X_层数 != "人工确定")
+            // Only the steel-cord branch above sets no ply count, so a marker left on the record by
+            // an earlier run does not skip a fabric belt.
+            if (m_层数cal != 0)
             {
                 c_arry_AA.c_arry_aa[m_belt_i].m_S_w_胶带 = Calculate_输送带重(m_belt_i,ref  c_Load_BB,ref  c_Load_A,ref  c_arry_AA,m_cal_带型, m_层数cal);
                 c_arry_AA.c_arry_aa[m_belt_i].m_X_层数 = m_层数cal.ToString();
@@ -461,7 +465,7 @@ namespace Calcu_W
         public double Calculate_输送带重(int m_belt_i,ref  Load_BB c_Load_BB,ref Load_A c_Load_A,ref  Arry_AA c_arry_AA, string m_带型, int m_层数)
         {
             string m_名称 = c_Load_BB.c_input_BB[m_belt_i].M_名称;
-            double m_输送带宽度 = c_Load_BB.c_input_BB[m_belt_i].B_带宽;
+            double m_输送带宽度 = c_arry_AA.c_arry_aa[m_belt_i].m_B;
             double m_上侧胶 = c_Load_BB.c_input_BB[m_belt_i].JC_上胶层;
             double m_下侧胶 = c_Load_BB.c_input_BB[m_belt_i].JC_下胶层;
             string m_BD = c_arry_AA.c_arry_aa[m_belt_i].m_BD;

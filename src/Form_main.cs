@@ -158,7 +158,7 @@ namespace Calcu_W
             textBox_锰钢衬板厚度.Text = "20";
             textBox_机旁平台长.Text = "0";
             radioButton_垂直重锤拉紧.Checked = true;
-            radioButton_混合机给料.Checked = false;
+            radioButton_常规形式.Checked = true;
             checkBox_低交头架.Checked = false;
             checkBox_三通.Checked = false;
             checkBox_卸车.Checked = false;
@@ -175,6 +175,7 @@ namespace Calcu_W
 
 
             //清除计算结果
+            if_have_Calcu = false;
             textBox_传动滚筒.Text = "";
             textBox_重量_结构件.Text = "";
             textBox_重量_设备.Text = "";
@@ -356,19 +357,17 @@ namespace Calcu_W
 
 
 
-            // The first line reads from m_item, but the lines after it read from m_select_row_new.
-            // The two are the same row only when this is called for the current selection.
             if (c_arry_AA.c_arry_aa[m_item].if_calculated && if_have_Calcu)
             {
                 textBox_传动滚筒.Text = c_arry_AA.c_arry_aa[m_item].m_BD;
-                textBox_重量_结构件.Text = (c_arry_AA.c_arry_aa[m_select_row_new].m_w_结构件重 / 1000).ToString("0.00");
-                textBox_重量_设备.Text = (c_arry_AA.c_arry_aa[m_select_row_new].m_w_设备重 / 1000).ToString("0.00");
-                textBox_重量_合计.Text = (c_arry_AA.c_arry_aa[m_select_row_new].m_w_总重 / 1000).ToString("0.00");
+                textBox_重量_结构件.Text = (c_arry_AA.c_arry_aa[m_item].m_w_结构件重 / 1000).ToString("0.00");
+                textBox_重量_设备.Text = (c_arry_AA.c_arry_aa[m_item].m_w_设备重 / 1000).ToString("0.00");
+                textBox_重量_合计.Text = (c_arry_AA.c_arry_aa[m_item].m_w_总重 / 1000).ToString("0.00");
 
-                textBox_传动滚筒.Text = c_arry_AA.c_arry_aa[m_select_row_new].m_BD;
-                comboBox_驱动功率.Text = c_arry_AA.c_arry_aa[m_select_row_new].m_X_电机功率.ToString("0.0");
-                textBox_制动器功率.Text = c_arry_AA.c_arry_aa[m_select_row_new].m_X_制动器功率.ToString("0.0");
-                textBox_估算实长.Text = c_Load_BB.c_input_BB[m_select_row_new].L_实长.ToString("0.0");
+                textBox_传动滚筒.Text = c_arry_AA.c_arry_aa[m_item].m_BD;
+                comboBox_驱动功率.Text = c_arry_AA.c_arry_aa[m_item].m_X_电机功率.ToString("0.0");
+                textBox_制动器功率.Text = c_arry_AA.c_arry_aa[m_item].m_X_制动器功率.ToString("0.0");
+                textBox_估算实长.Text = c_Load_BB.c_input_BB[m_item].L_实长.ToString("0.0");
             }
             else
             {
@@ -738,16 +737,22 @@ namespace Calcu_W
                     return false;
                 }
 
-                // The read stream is closed as soon as the workbook is in memory, so the template
-                // file is not held open.
+                // The read stream is closed as soon as the workbook is in memory, or when it cannot
+                // be read, so the template file is not held open.
                 FileStream file1 = new FileStream(m_demo_path, FileMode.Open, FileAccess.Read);
                 NPOI.SS.UserModel.IWorkbook work_book = null;
                 // HSSFWorkbook handles the .xls format only, so the template must be an .xls file.
-                work_book = new NPOI.HSSF.UserModel.HSSFWorkbook(file1);
+                try
+                {
+                    work_book = new NPOI.HSSF.UserModel.HSSFWorkbook(file1);
+                }
+                finally
+                {
+                    file1.Close();
+                }
                 NPOI.SS.UserModel.ISheet work_sheet_brief = work_book.GetSheet("简要");
                 NPOI.SS.UserModel.ISheet work_sheet_deiail = work_book.GetSheet("明细");
                 NPOI.SS.UserModel.ISheet work_sheet_SWD = work_book.GetSheet("输送带");
-                file1.Close();
 
 
                 //写入简要表
@@ -1071,7 +1076,7 @@ namespace Calcu_W
 
 
                 //写完数据，另存为新文件，给用户使用
-                FileStream file2 = new FileStream(m_output_file_Local, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                FileStream file2 = new FileStream(m_output_file_Local, FileMode.Create, FileAccess.ReadWrite);
                 work_book.Write(file2);
                 file2.Close();
             }
@@ -1247,6 +1252,13 @@ namespace Calcu_W
         private void DGV_Belt_List_SelectionChanged(object sender, EventArgs e)
         {
 
+
+            // Clearing the rows for a rebuild leaves no current cell; the rebuild resets both
+            // indices when it finishes.
+            if (this.DGV_Belt_List.CurrentCell == null)
+            {
+                return;
+            }
 
             // The new index is recorded before the guards, so code that runs while the guards are
             // off still sees the current row.
@@ -1431,13 +1443,13 @@ namespace Calcu_W
             if_have_Calcu = false;
 
 
-            int m_row = DGV_Belt_List.CurrentRow.Index;
-
             if (DGV_Belt_List.CurrentRow == null)
             {
                 MessageBox.Show("当前列表中没有任何内容！");
                 return;
             }
+            int m_row = DGV_Belt_List.CurrentRow.Index;
+
             if (c_Load_BB.NUM <= 1)
             {
                 MessageBox.Show("至少要保留一行！");
@@ -1455,8 +1467,10 @@ namespace Calcu_W
 
             if (m_row > 0)
             {
-                // Moving the current cell fires SelectionChanged, which saves and loads rows,
-                // before the explicit refresh below.
+                // The details still show the deleted conveyor, so moving the current cell must
+                // not save them into another row: SelectionChanged is told the row is already
+                // current, and the refresh below loads it.
+                m_select_row_old = m_row - 1;
                 DGV_Belt_List.CurrentCell = DGV_Belt_List[1, m_row - 1];
             }
 
@@ -1568,6 +1582,7 @@ namespace Calcu_W
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
+                return;
             }
 
             label_说明.Text = "计算完成";
@@ -2318,8 +2333,8 @@ namespace Calcu_W
             int i = DGV_Belt_List.CurrentCell.RowIndex;
             // New conveyors start checked, so the next calculation includes them.
             DGV_Belt_List.Rows[i].Cells[Check.Name].Value = true;
-            // The ID cell gets the 0-based index, while a rebuild numbers rows from 1.
-            DGV_Belt_List[0, i].Value = i;
+            // The ID cell gets the 1-based number, as a rebuild gives it.
+            DGV_Belt_List[0, i].Value = i + 1;
 
             //刷新
             m_select_row_old = m_select_row_new;
@@ -2352,8 +2367,12 @@ namespace Calcu_W
         private void BT_Open_Dir_Click(object sender, EventArgs e)
         {
             // Opens the last result file written in this session with its associated program.
-            // Mono hands no document to a program, so there xdg-open is asked to. Process.Start
-            // throws on Windows while no export has happened yet, because the path is still null.
+            // Mono hands no document to a program, so there xdg-open is asked to. Before any
+            // export in this session there is no file to open.
+            if (m_output_file_Local == null)
+            {
+                return;
+            }
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 Process.Start("xdg-open", "\"" + m_output_file_Local + "\"");

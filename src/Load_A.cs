@@ -1201,8 +1201,8 @@ namespace Calcu_W
         public A1 Get_A1_D_by_B(int B_带宽)//输入带宽mm，出去筛分与未筛分直径mmd
         {
             // Stops at m_num_A1_real - 1 because each test also reads row i+1. Rows must be
-            // ascending by width. A width at or above the last row's width matches nothing and
-            // returns null.
+            // ascending by width. The last row's width returns the last row; a width above it
+            // matches nothing and returns null.
             for (int i = 0; i < m_num_A1_real - 1; i++)
             {
                 // Half-open interval [row i, row i+1): a width of 800 with rows 650/800/1000
@@ -1212,6 +1212,8 @@ namespace Calcu_W
                     return c_arry_A1[i];
                 }
             }
+            if (m_num_A1_real > 0 && B_带宽 == c_arry_A1[m_num_A1_real - 1].m_B_带宽)
+                return c_arry_A1[m_num_A1_real - 1];
             return null;
         }
         public int Get_A1_B_by_D_未筛分(int D_矿粒)//输入矿粒，求出带宽
@@ -1237,10 +1239,13 @@ namespace Calcu_W
         }
         public int Get_A1_Z_by_B(int B_带宽)
         {
+            // The first row's width returns the first row's layer count.
+            if (m_num_A1_real > 0 && B_带宽 == c_arry_A1[0].m_B_带宽)
+                return c_arry_A1[0].m_B_最小带层;
             for (int i = 0; i < m_num_A1_real - 1; i++)
             {
                 // Interval (row i, row i+1] rounds up: with rows 650/800/1000, 700 and 800 both
-                // return the 800 row's layer count. A width at or below the first row returns 0.
+                // return the 800 row's layer count. A width below the first row returns 0.
                 if (B_带宽 > c_arry_A1[i].m_B_带宽 && B_带宽 <= c_arry_A1[i + 1].m_B_带宽)
                     return c_arry_A1[i + 1].m_B_最小带层;
             }
@@ -1248,11 +1253,14 @@ namespace Calcu_W
         }
         public int Get_A1_standard_B_by_B_double(double B_带宽)//输入带宽mm，求出标准带宽mm
         {
+            // A value at or below the first row rounds up to the first row.
+            if (m_num_A1_real > 0 && B_带宽 <= c_arry_A1[0].m_B_带宽)
+                return c_arry_A1[0].m_B_带宽;
             for (int i = 0; i < m_num_A1_real - 1; i++)
             {
                 // Rounds a computed width up to the next tabulated width, e.g. 870.5 becomes 1000
-                // with rows 800/1000. A value at or below the first row, or above the last,
-                // returns 0, so callers must treat 0 as "not found".
+                // with rows 800/1000. A value above the last row returns 0, so callers must treat
+                // 0 as "not found".
                 if (B_带宽 > c_arry_A1[i].m_B_带宽 && B_带宽 <= c_arry_A1[i + 1].m_B_带宽)
                     return c_arry_A1[i + 1].m_B_带宽;
             }
@@ -1488,9 +1496,8 @@ namespace Calcu_W
         }
         public double Get_A10_每层质量(string m_Belt_name, string m_材料)
         {
-            // ToUpper returns a new string that is discarded, so the match below stays
-            // case-sensitive.
-            m_材料.ToUpper();
+            // The names in the file are upper case, so the name is matched in upper case.
+            m_材料 = m_材料.ToUpper();
             bool flag_exit = false;
             for (int i = 0; i < m_num_A10_real; i++)
             {

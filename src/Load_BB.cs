@@ -136,80 +136,80 @@ namespace Calcu_W
                     {
                         Row = Sheet.GetRow(c_row + 1); wz = "判断结尾";
                         if (Row == null) break;
-                        if (Row.Cells[0] == null) break;
+                        if (Row.GetCell(0) == null) break;
                         // A blank name in column 0 ends the list, so rows after a gap are never
                         // loaded.
-                        if (Row.Cells[0].ToString() == "") break;
+                        if (Row.GetCell(0).ToString() == "") break;
 
                         int c_column = 0;
                         c_input_BB[c_row] = new BB();
                         // Every loaded row starts selected, so Check_para validates it.
                         c_input_BB[c_row].if_checked = true;
-                        c_input_BB[c_row].Item = c_row.ToString();
+                        c_input_BB[c_row].Item = (c_row + 1).ToString();
                         // Columns are read strictly in order by c_column++, so the sheet's column
                         // order must match the order of these reads and the writes in
-                        // Output_BB_to_input_excel.
-                        string temp_string = Row.Cells[c_column++].ToString();
+                        // Output_BB_to_input_excel. A cell that was never created reads as empty.
+                        string temp_string = Convert.ToString(Row.GetCell(c_column++));
                         c_input_BB[c_row].M_名称 = temp_string;
                         string name_string = temp_string;
                         wz = name_string + "名称 = " + temp_string;
 
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 带宽 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 带宽 = " + temp_string;
                         // Integer fields are parsed as double and then truncated by the cast, so a
                         // cell showing 1200.0 or 1200.7 both load as 1200. An empty or non-numeric
                         // cell throws and ends the load.
                         c_input_BB[c_row].B_带宽 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 运量 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 运量 = " + temp_string;
                         c_input_BB[c_row].Q_运量 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 影长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 影长 = " + temp_string;
                         c_input_BB[c_row].LH_影长 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 机高 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 机高 = " + temp_string;
                         c_input_BB[c_row].H_机高 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 带速 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 带速 = " + temp_string;
                         c_input_BB[c_row].V_带速 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 受料点个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 受料点个数 = " + temp_string;
                         c_input_BB[c_row].SL_受料点个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 托辊d = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 托辊d = " + temp_string;
                         c_input_BB[c_row].TG_托辊d = (int)Convert.ToDouble(temp_string);
                         // This column's label in the message differs from the BC_板长 field it
                         // fills. It is the ninth column in both the read and the write order.
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 导料槽长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 导料槽长 = " + temp_string;
 
                         c_input_BB[c_row].BC_板长 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 雨罩长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 雨罩长 = " + temp_string;
                         c_input_BB[c_row].FYZ_雨罩长 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 保温罩长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 保温罩长 = " + temp_string;
                         c_input_BB[c_row].BWZ_保温罩长 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 溜槽长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 溜槽长 = " + temp_string;
                         c_input_BB[c_row].LC_溜槽长 = Convert.ToDouble(temp_string);
 
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 衬板厚 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 衬板厚 = " + temp_string;
                         c_input_BB[c_row].CB_衬板厚 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 漏斗个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 漏斗个数 = " + temp_string;
                         c_input_BB[c_row].LD_漏斗个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 机旁平台长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 机旁平台长 = " + temp_string;
                         c_input_BB[c_row].JP_机旁平台长 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 拉紧_输入 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 拉紧_输入 = " + temp_string;
                         c_input_BB[c_row].LJ_拉紧_输入 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 低交平台 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 低交平台 = " + temp_string;
                         c_input_BB[c_row].DJ_低交平台 = (int)Convert.ToDouble(temp_string);
 
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 三通 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 三通 = " + temp_string;
                         c_input_BB[c_row].ST_三通 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 卸车 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 卸车 = " + temp_string;
                         c_input_BB[c_row].XC_卸车 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 卸车轨道长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 卸车轨道长 = " + temp_string;
                         c_input_BB[c_row].XC_卸车轨道长 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 桁架长度 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 桁架长度 = " + temp_string;
                         c_input_BB[c_row].HJ_桁架长度 = Convert.ToDouble(temp_string);
 
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 犁卸个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 犁卸个数 = " + temp_string;
                         c_input_BB[c_row].LX_犁卸个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 特殊形式 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 特殊形式 = " + temp_string;
                         c_input_BB[c_row].TS_特殊形式 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 上胶层 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 上胶层 = " + temp_string;
                         c_input_BB[c_row].JC_上胶层 = Convert.ToDouble(temp_string);
-                        temp_string = Row.Cells[c_column++].ToString(); wz = name_string + ": 下胶层 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 下胶层 = " + temp_string;
                         c_input_BB[c_row].JC_下胶层 = Convert.ToDouble(temp_string);
 
                         NUM++;
@@ -230,6 +230,7 @@ namespace Calcu_W
         /// </summary>
         public void Output_BB_to_input_excel(string FileName)
         {
+            FileStream Output = null;
             try
             {
                 string c_Input_file = tool_Path.Path_input_file;//原始数据表格
@@ -257,8 +258,9 @@ namespace Calcu_W
                     }
 
 
-                // FileMode.Create overwrites an existing file at FileName.
-                FileStream Output = new FileStream(FileName, FileMode.Create, FileAccess.ReadWrite);
+                // FileMode.Create overwrites an existing file at FileName. A failed write closes
+                // it in the catch, so the file is not left locked.
+                Output = new FileStream(FileName, FileMode.Create, FileAccess.ReadWrite);
 
                 for (int r = 0; r < NUM; r++)
                 {
@@ -301,6 +303,10 @@ namespace Calcu_W
             }
             catch (Exception ex)
             {
+                if (Output != null)
+                {
+                    Output.Close();
+                }
                 MessageBox.Show(ex.Message);
             }
         }
@@ -441,10 +447,12 @@ namespace Calcu_W
                     {
                         MessageBox.Show(c_input_BB[r].M_名称 + " 中，V_带速_S 项没有填写"); return r;
                     }
-                    if (C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.5) && C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.625) &&
-                        C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.8) && C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.0) &&
-                        C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.25) && C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.6) &&
-                        C_public_tool.F_if_equal(c_input_BB[r].V_带速, 2.0) && C_public_tool.F_if_equal(c_input_BB[r].V_带速, 2.5))
+                    // The speed must be one of the standard speeds the drop-down offers.
+                    if (!C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.5) && !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.625) &&
+                        !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 0.8) && !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.0) &&
+                        !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.25) && !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 1.6) &&
+                        !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 2.0) && !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 2.5) &&
+                        !C_public_tool.F_if_equal(c_input_BB[r].V_带速, 3.15))
                     {
                         temp = c_input_BB[r].V_带速.ToString() + "胶带机，V_带速=" + c_input_BB[r].V_带速.ToString() + "  输入有误";
                         MessageBox.Show(temp);
@@ -555,7 +563,7 @@ namespace Calcu_W
                     // The incline angle in degrees is computed from the magnitude of rise over
                     // run, so a downhill and an uphill conveyor get the same angle. For example,
                     // H=3 and LH=40 give atan(0.075) ≈ 0.0749 rad, which is about 4.29°.
-                    c_input_BB[r].BO_机角 = Math.Atan(Math.Abs(c_input_BB[r].H_机高 / c_input_BB[r].LH_影长)) * 180 / 3.14;
+                    c_input_BB[r].BO_机角 = Math.Atan(Math.Abs(c_input_BB[r].H_机高 / c_input_BB[r].LH_影长)) * 180 / Math.PI;
                     // The true length is the slope length divided by a factor that depends on the
                     // angle band. For the example above, sqrt(3² + 40²) = 40.11, and 40.11 /
                     // 0.9967 ≈ 40.24. A level conveyor keeps L_实长 = LH_影长.

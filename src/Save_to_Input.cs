@@ -38,8 +38,13 @@ namespace Calcu_W
             
             
             
-            // Any exception leaves this block and shows only its message. If it happens after
-            // trans.Start, the open transaction is not committed.
+            // Any exception leaves this block and shows only its message.
+            // What a failed run leaves open is undone in the catch: its transactions are rolled
+            // back, an opened link file is closed and the unloaded link is loaded again.
+            Transaction trans = null;
+            Transaction c_trans = null;
+            Document c_doc = null;
+            RevitLinkType c_linkType = null;
             try
             {
                 
@@ -49,7 +54,7 @@ namespace Calcu_W
 
 
                 //save to input
-                Transaction trans = new Transaction(doc);
+                trans = new Transaction(doc);
                 trans.Start("SaveBelt");
 
                
@@ -57,13 +62,14 @@ namespace Calcu_W
                 // length.
                 for (int ok = 0; ok < c_Load_BB.NUM; ok++)
                 {
-                    // Id_Belt is an element id number in the host. The same number is looked up
-                    // again in each link document further down.
+                    // Id_Belt is an element id number in the model the belt was read from; only
+                    // the host's belts (Id_Link 0) are looked up here, and each link's own belts
+                    // further down.
                     ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
                     Element win = doc.GetElement(Idg);
                     // Elements that are not found are skipped. A parameter name that is not found
                     // gives null, and the Set call after it then throws, which ends the whole run.
-                    if (win != null)
+                    if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == 0)
                     {
                         Parameter param2;
                         param2 = win.LookupParameter("胶带机名称");
@@ -138,11 +144,11 @@ namespace Calcu_W
                 //save to link
                 FilteredElementCollector Collector = new FilteredElementCollector(doc);
 
-                // The iterator returned here is discarded. The foreach below enumerates the
-                // collector, which is already filtered to link instances.
+                // The iterator returned here is discarded. The foreach below enumerates the link
+                // instances found before any link is unloaded and loaded again.
                 Collector.OfClass(typeof(RevitLinkInstance)).GetElementIterator();
 
-                foreach (RevitLinkInstance rli in Collector)
+                foreach (RevitLinkInstance rli in Collector.ToElements())
                 {
                     Document doci = rli.GetLinkDocument();
                     // Link instances whose document is not loaded are skipped, since PathName is
@@ -150,7 +156,7 @@ namespace Calcu_W
                     if (doci != null)
                     {
                         ElementId typeId = rli.GetTypeId();
-                        RevitLinkType c_linkType = doc.GetElement(typeId) as RevitLinkType;
+                        c_linkType = doc.GetElement(typeId) as RevitLinkType;
                         String m_name = doci.PathName;
                         bool if_equal = false;
                         // The instance id is turned into an int through its string form so it can
@@ -186,10 +192,10 @@ namespace Calcu_W
                             c_linkType.Unload(m_Sscl);
 
                             //打开RVT做相应处理
-                            Document c_doc = app.OpenDocumentFile(m_name);
-                            // Every belt is written into the link, not just the belts whose
-                            // Id_Link matches; a belt id that is not found there is skipped.
-                            Transaction c_trans = new Transaction(c_doc);
+                            c_doc = app.OpenDocumentFile(m_name);
+                            // Only the belts whose Id_Link is this link instance are written into
+                            // the link; a belt id that is not found there is skipped.
+                            c_trans = new Transaction(c_doc);
                             c_trans.Start("EditLink");
                             string Idname = rli.Id.ToString();
 
@@ -199,7 +205,7 @@ namespace Calcu_W
                             {
                                 ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
                                 Element win = c_doc.GetElement(Idg);
-                                if (win != null)
+                                if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == index)
                                 {
                                     Parameter param2;
                                     param2 = win.LookupParameter("胶带机名称");
@@ -268,6 +274,7 @@ namespace Calcu_W
                             // the saved values.
                             c_doc.Save();
                             c_doc.Close(false);
+                            c_doc = null;
 
                             // Reloads the link type, so every instance of this type shows the new
                             // file.
@@ -287,6 +294,22 @@ namespace Calcu_W
             }
             catch (Exception ex)
             {
+                if (trans != null && trans.GetStatus() == TransactionStatus.Started)
+                {
+                    trans.RollBack();
+                }
+                if (c_trans != null && c_trans.GetStatus() == TransactionStatus.Started)
+                {
+                    c_trans.RollBack();
+                }
+                if (c_doc != null)
+                {
+                    c_doc.Close(false);
+                }
+                if (c_linkType != null)
+                {
+                    c_linkType.Load();
+                }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 

@@ -44,6 +44,12 @@ namespace Calcu_W
 
            
 
+            // What a failed run leaves open is undone in the catch: its transactions are rolled
+            // back, an opened link file is closed and the unloaded link is loaded again.
+            Transaction trans = null;
+            Transaction c_trans = null;
+            Document c_doc = null;
+            RevitLinkType c_linkType = null;
             try
             {
 
@@ -53,16 +59,18 @@ namespace Calcu_W
                 Document doc = uiapp.ActiveUIDocument.Document;
                 Autodesk.Revit.ApplicationServices.Application app = uiapp.Application;
 
-                // The transaction stays uncommitted if a parameter is missing, because the
-                // exception jumps straight to the catch.
-                Transaction trans = new Transaction(doc);
+                // If a parameter is missing, the exception jumps to the catch, which rolls the
+                // transaction back.
+                trans = new Transaction(doc);
                 trans.Start("SaveBelt");
 
                 for (int ok = 0; ok < c_Load_BB.NUM; ok++)
                 {
                     ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
                     Element win = doc.GetElement(Idg);
-                    if (win != null)
+                    // Only the host's belts (Id_Link 0) are written here; a link's belts are
+                    // written into the link below.
+                    if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == 0)
                     {
                         Parameter param2;
                        
@@ -100,17 +108,17 @@ namespace Calcu_W
                 //save to link
                 FilteredElementCollector Collector = new FilteredElementCollector(doc);
 
-                // The returned iterator is not used. The foreach enumerates the filtered collector
-                // itself.
+                // The returned iterator is not used. The foreach enumerates the link instances found
+                // before any link is unloaded and loaded again.
                 Collector.OfClass(typeof(RevitLinkInstance)).GetElementIterator();
 
-                foreach (RevitLinkInstance rli in Collector)
+                foreach (RevitLinkInstance rli in Collector.ToElements())
                 {
                     Document doci = rli.GetLinkDocument();
                     if (doci != null)
                     {
                         ElementId typeId = rli.GetTypeId();
-                        RevitLinkType c_linkType = doc.GetElement(typeId) as RevitLinkType;
+                        c_linkType = doc.GetElement(typeId) as RevitLinkType;
                         String m_name = doci.PathName;
                         bool if_equal = false;
                         int index = Convert.ToInt32(rli.Id.ToString());
@@ -145,10 +153,11 @@ namespace Calcu_W
                             
                             // If the inputs have not changed, results are compared for every belt,
                             // whatever its link. Any one difference marks every loaded link for
-                            // rewriting. D is not part of this comparison.
+                            // rewriting.
                             for (int i = 0; i < c_Load_BB.NUM; i++)
                             {
                                 if ((c_arry_AA.c_arry_aa[i].m_w_结构件重 != c_arry_AA.c_arry_aa_1[i].m_w_结构件重) ||
+                                    (c_arry_AA.c_arry_aa[i].D != c_arry_AA.c_arry_aa_1[i].D) ||
                                     (c_arry_AA.c_arry_aa[i].m_w_设备重 != c_arry_AA.c_arry_aa_1[i].m_w_设备重) ||
                                     (c_arry_AA.c_arry_aa[i].m_X_电机功率 != c_arry_AA.c_arry_aa_1[i].m_X_电机功率) ||
                                     (c_arry_AA.c_arry_aa[i].m_输送带长度 != c_arry_AA.c_arry_aa_1[i].m_输送带长度))
@@ -172,8 +181,8 @@ namespace Calcu_W
                             c_linkType.Unload(m_Sscl);
 
                             //打开RVT做相应处理
-                            Document c_doc = app.OpenDocumentFile(m_name);
-                            Transaction c_trans = new Transaction(c_doc);
+                            c_doc = app.OpenDocumentFile(m_name);
+                            c_trans = new Transaction(c_doc);
                             c_trans.Start("EditLink");
                             string Idname = rli.Id.ToString();
 
@@ -183,7 +192,7 @@ namespace Calcu_W
                             {
                                 ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
                                 Element win = c_doc.GetElement(Idg);
-                                if (win != null)
+                                if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == index)
                                 {
                                     Parameter param2;
 
@@ -225,6 +234,7 @@ namespace Calcu_W
                             // link holds the new values.
                             c_doc.Save();
                             c_doc.Close(false);
+                            c_doc = null;
 
                             c_linkType.Load();
 
@@ -242,6 +252,22 @@ namespace Calcu_W
             }
             catch (Exception ex)
             {
+                if (trans != null && trans.GetStatus() == TransactionStatus.Started)
+                {
+                    trans.RollBack();
+                }
+                if (c_trans != null && c_trans.GetStatus() == TransactionStatus.Started)
+                {
+                    c_trans.RollBack();
+                }
+                if (c_doc != null)
+                {
+                    c_doc.Close(false);
+                }
+                if (c_linkType != null)
+                {
+                    c_linkType.Load();
+                }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 

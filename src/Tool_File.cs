@@ -241,6 +241,13 @@ namespace Calcu_W
             {
                 word_ver = 2;
             }
+            foreach (RegistryKey key in new RegistryKey[] { word2010, excel2010, access2010, word2013, excel2013, access2013 })
+            {
+                if (key != null)
+                {
+                    key.Close();
+                }
+            }
 
             return word_ver;
         }

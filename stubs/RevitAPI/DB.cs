@@ -27,6 +27,14 @@ namespace Autodesk.Revit.DB
     {
     }
 
+    public enum TransactionStatus
+    {
+        Uninitialized,
+        Started,
+        Committed,
+        RolledBack
+    }
+
     public class ElementId
     {
         public ElementId(int id)
@@ -242,6 +250,7 @@ namespace Autodesk.Revit.DB
     public class Transaction
     {
         private Document m_doc;
+        private TransactionStatus m_status = TransactionStatus.Uninitialized;
         internal Dictionary<Parameter, object> m_old_values = new Dictionary<Parameter, object>();
         internal static List<Transaction> s_open = new List<Transaction>();
 
@@ -257,27 +266,41 @@ namespace Autodesk.Revit.DB
                 throw new InvalidOperationException("The document already has an open transaction.");
             }
             m_doc.m_transaction = this;
+            m_status = TransactionStatus.Started;
             s_open.Add(this);
         }
 
         public void Commit()
         {
             m_doc.m_transaction = null;
+            m_status = TransactionStatus.Committed;
+            s_open.Remove(this);
+        }
+
+        public TransactionStatus GetStatus()
+        {
+            return m_status;
+        }
+
+        // Gives each parameter changed in this transaction its value from before.
+        public void RollBack()
+        {
+            foreach (KeyValuePair<Parameter, object> v in m_old_values)
+            {
+                v.Key.m_value = v.Value;
+            }
+            m_doc.m_transaction = null;
+            m_status = TransactionStatus.RolledBack;
             s_open.Remove(this);
         }
 
         // Revit rolls back what a command or an external event left uncommitted.
         internal static void RollBack_open()
         {
-            foreach (Transaction t in s_open)
+            foreach (Transaction t in s_open.ToArray())
             {
-                foreach (KeyValuePair<Parameter, object> v in t.m_old_values)
-                {
-                    v.Key.m_value = v.Value;
-                }
-                t.m_doc.m_transaction = null;
+                t.RollBack();
             }
-            s_open.Clear();
         }
     }
 
@@ -300,6 +323,11 @@ namespace Autodesk.Revit.DB
         {
             m_elements = new List<Element>(m_elements).FindAll(e => e.m_category == category.ToString());
             return this;
+        }
+
+        public IList<Element> ToElements()
+        {
+            return new List<Element>(m_elements);
         }
 
         public IEnumerator<Element> GetElementIterator()
