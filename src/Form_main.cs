@@ -1582,6 +1582,7 @@ namespace Calcu_W
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
+                if_have_Calcu = false;
                 return;
             }
 

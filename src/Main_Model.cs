@@ -38,6 +38,8 @@ namespace Calcu_W
                 UIApplication uiApp = commandData.Application;
                 Document doc = commandData.Application.ActiveUIDocument.Document;
                 Form_main F_form_main = null;
+                // The mark is read before the new window sets it for itself.
+                bool if_dialog_opened = C_if_dialog_is_open.Get_Dialog_Opened();
                 F_form_main = new Form_main();
                 // Reads the host model first with a null link id, so its belts are stored with
                 // Id_Link 0.
@@ -59,7 +61,7 @@ namespace Calcu_W
                 F_form_main.ShowInTaskbar = false;
                 // Only one form is opened at a time. If one is already open, the data just read is
                 // dropped and the command still returns Succeeded.
-                if (C_if_dialog_is_open.Get_Dialog_Opened() == false)
+                if (if_dialog_opened == false)
                 { F_form_main.Set_Working_system_model(); F_form_main.Updata_Dialog_by_BB(0); F_form_main.Updata_view_of_belt_list();
                     F_form_main.Show(new WindowsHandler());
                     F_form_main.c_Load_BB.Record();

@@ -29,6 +29,17 @@ public class CalculationTests
         Assert.InRange(equipment, 5, 30);
         Assert.InRange(structure, 3, 20);
         Assert.Equal(equipment + structure, double.Parse(Text(form, "textBox_重量_合计")), 1);
+
+        // When the results cannot be shown, the calculation is not reported complete and its
+        // results are not saved.
+        DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
+        list.CurrentCell = list[1, 1];
+        Ui.Messages.Clear();
+        Ui.Click(form, "button_单条估重");
+        Ui.Click(form, "button_保存估重结果");
+        Assert.Equal(2, Ui.Messages.Count);
+        Assert.StartsWith("Object reference not set to an instance of an object", Ui.Messages[0]);
+        Assert.Equal("请先计算，再保存", Ui.Messages[1]);
         Ui.Close(form);
     }
 
@@ -39,11 +50,23 @@ public class CalculationTests
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "500", "600", "50", "5");
         Ui.Get<ComboBox>(form, "comboBox_托辊直径").Text = "89";
+        Ui.Type_conveyor(form, "BC-2", "800", "600", "50", "5");
+        Ui.Get<ComboBox>(form, "comboBox_托辊直径").Text = "89";
+        Ui.Type_conveyor(form, "BC-3", "500", "100", "300", "30");
+        Ui.Get<ComboBox>(form, "comboBox_托辊直径").Text = "89";
         Ui.Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
         Assert.Equal(new[] { "计算完成" }, Ui.Messages);
-        Assert.Equal(800, form.c_arry_AA.c_arry_aa[0].m_B);
-        Assert.Equal("BC-1(计算带宽有变动)", form.c_arry_AA.c_arry_aa[0].m_M);
+        AA raised = form.c_arry_AA.c_arry_aa[0];
+        AA typed = form.c_arry_AA.c_arry_aa[1];
+        Assert.Equal(800, raised.m_B);
+        Assert.Equal("BC-1(计算带宽有变动)", raised.m_M);
+        // The belt, its plies and its weight are those of the width it was raised to.
+        Assert.Equal(new object[] { typed.m_Z_100, typed.m_Z150, typed.m_胶带选型, typed.m_S_w_胶带 }, new object[] { raised.m_Z_100, raised.m_Z150, raised.m_胶带选型, raised.m_S_w_胶带 });
+        // At 500 the first belt stronger than the tension is CC-56 with 7 plies (table A2).
+        Assert.Equal(new object[] { 7.0, "CC-56" }, new object[] { form.c_arry_AA.c_arry_aa[2].m_Z150, form.c_arry_AA.c_arry_aa[2].m_胶带选型 });
 
+        DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
+        list.CurrentCell = list[1, 0];
         Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 2, 0, "5000");
         Ui.Get<ComboBox>(form, "comboBox_带速").Text = "1.0";
         Ui.Messages.Clear();
@@ -62,6 +85,35 @@ public class CalculationTests
         Ui.Click(form, "button_单条估重");
         Assert.Equal(new[] { "BC-2胶带机，B=700  ,带宽输入有误，没有该类型的带宽" }, Ui.Messages);
         Assert.Equal(1, Ui.Get<DataGridView>(form, "DGV_Belt_List").CurrentCell.RowIndex);
+
+        // A speed that is not a standard one is refused too.
+        Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 1, 0, "800");
+        Ui.Get<ComboBox>(form, "comboBox_带速").Text = "0.7";
+        Ui.Messages.Clear();
+        Ui.Click(form, "button_单条估重");
+        Assert.Equal(new[] { "0.7胶带机，V_带速=0.7  输入有误" }, Ui.Messages);
+        Assert.Equal(1, Ui.Get<DataGridView>(form, "DGV_Belt_List").CurrentCell.RowIndex);
+        Ui.Close(form);
+    }
+
+    [Fact]
+    public void Tail_pulley_and_take_up_follow_the_conveyor()
+    {
+        Form_main form;
+        Ui.Start("Main_Excel", null, out form);
+        Ui.Type_conveyor(form, "BC-1", "1600", "900", "80", "0");
+        Ui.Type_conveyor(form, "BC-2", "1600", "900", "80", "0");
+        Ui.Get<RadioButton>(form, "radioButton_车式重锤拉紧").Checked = true;
+        Ui.Calculate(form, Path.Combine(Ui.Folder(), "a.xls"));
+        AA[] results = form.c_arry_AA.c_arry_aa;
+        // A 1000 mm head pulley gets an 800 mm tail pulley (table W9, 1600 × 800).
+        Assert.Equal("160A1001", results[0].m_BD);
+        Assert.Equal(535, results[0].m_S_w_尾轮);
+
+        // Back on the vertical take-up, the cart take-up's tower is no longer counted.
+        Ui.Get<RadioButton>(form, "radioButton_垂直重锤拉紧").Checked = true;
+        Ui.Click(form, "button_单条估重");
+        Assert.Equal(results[0].m_w_结构件重, results[1].m_w_结构件重);
         Ui.Close(form);
     }
 

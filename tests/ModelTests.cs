@@ -31,6 +31,15 @@ public class ModelTests
         return double.Parse(Value(model, id, name), CultureInfo.InvariantCulture);
     }
 
+    // Takes a parameter out of a model file, as another user saving it without the parameter.
+    private static void Remove(string model, string name)
+    {
+        File.WriteAllLines(model, Array.FindAll(File.ReadAllLines(model), line => !line.Contains("\t" + name + "\t")));
+    }
+
+    // The link's conveyor has the id of the host's BC-2, and the link's other element that of BC-1,
+    // so a conveyor written into another model than its own shows.
+
     [Fact]
     public void Saved_inputs_reach_the_model_and_the_changed_link()
     {
@@ -51,9 +60,9 @@ public class ModelTests
         Ui.Click(form, "BT_save");
         Assert.Empty(Ui.Messages);
         Assert.True(File.Exists(input));
-        Assert.Equal(180, Number(link, 3001, "运量"));
-        Assert.Equal(7, Number(link, 3001, "导料槽长_m"));
-        Assert.Equal("BC-3", Value(link, 3001, "胶带机名称"));
+        Assert.Equal(180, Number(link, 1002, "运量"));
+        Assert.Equal(7, Number(link, 1002, "导料槽长_m"));
+        Assert.Equal("BC-3", Value(link, 1002, "胶带机名称"));
 
         // An unchanged link is not written again.
         File.SetLastWriteTimeUtc(link, new DateTime(2000, 1, 1));
@@ -61,11 +70,18 @@ public class ModelTests
         Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTimeUtc(link));
         Assert.NotNull(form.c_Load_BB.c_input_BB[2]);
 
+        // A link file that lost a parameter is not written, and the link stays loaded.
+        Remove(link, "桁架_m");
+        Ui.Type(details, 2, 0, "190");
+        Ui.Click(form, "BT_save");
+
         Ui.Close(form);
-        Assert.Equal(new[] { "确认要关闭?" }, Ui.Messages);
+        Assert.Equal(new[] { "Object reference not set to an instance of an object", "确认要关闭?" }, Ui.Messages);
         Assert.Equal(350, Number(host, 1001, "运量"));
         Assert.Equal(600, Number(host, 1002, "运量"));
-        Assert.Equal(180, Number(link, 3001, "运量"));
+        Assert.Equal("BC-2", Value(host, 1002, "胶带机名称"));
+        Assert.Equal(180, Number(link, 1002, "运量"));
+        Assert.Contains("link\tlink.model\t1", File.ReadAllText(host));
     }
 
     [Fact]
@@ -83,10 +99,16 @@ public class ModelTests
         Assert.Equal(new[] { "计算完成", "计算结果保存完成,\n计算结果保存到输入表格相同的目录下！" }, Ui.Messages);
         Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(host), "乙工程胶带机估重—详细结果.xls")));
         AA[] results = form.c_arry_AA.c_arry_aa;
-        Assert.Equal(results[2].m_X_电机功率, Number(link, 3001, "功率"));
-        Assert.Equal(results[2].m_w_设备重, Number(link, 3001, "重量_设备"), 6);
+        Assert.Equal(results[2].m_X_电机功率, Number(link, 1002, "功率"));
+        Assert.Equal(results[2].m_w_设备重, Number(link, 1002, "重量_设备"), 6);
+
+        // A link file that lost a result parameter is not written, and the link stays loaded.
+        Remove(link, "D_头轮");
+        Ui.Click(form, "button_保存估重结果");
+        Assert.Contains("Object reference not set to an instance of an object", Ui.Messages);
 
         Ui.Close(form);
+        Assert.Contains("link\tlink.model\t1", File.ReadAllText(host));
         Assert.Equal(results[0].m_X_电机功率, Number(host, 1001, "功率"));
         Assert.Equal(results[1].m_w_结构件重, Number(host, 1002, "重量_结构件"), 6);
         Assert.Equal(results[0].D / 304.8, Number(host, 1001, "D_头轮"), 6);

@@ -83,12 +83,21 @@ public class SpreadsheetTests
         Ui.Type(list, 1, 1, "BC-2");
         BB added = form.c_Load_BB.c_input_BB[1];
         Assert.Equal(2, form.c_Load_BB.NUM);
+        Assert.Equal(2, list[0, 1].Value);
         Assert.True((bool)list[2, 1].Value);
         Assert.Equal(new object[] { 2.0, 12.0, 108 }, new object[] { added.V_带速, added.CB_衬板厚, added.TG_托辊d });
 
         Ui.Type(list, 1, 0, "BC-1A");
         list.CurrentCell = list[1, 1];
         Assert.Equal("BC-1A", form.c_Load_BB.c_input_BB[0].M_名称);
+
+        // Deleting the third conveyor leaves the first as it was.
+        Ui.Type(list, 1, 2, "BC-3");
+        list.CurrentCell = list[1, 2];
+        Ui.Type(Ui.Get<DataGridView>(form, "DGV_Belt_Message"), 1, 0, "1000");
+        Ui.Click(form, "button_del_data");
+        Assert.Equal(2, form.c_Load_BB.NUM);
+        Assert.Equal(new object[] { "BC-1A", 800 }, new object[] { form.c_Load_BB.c_input_BB[0].M_名称, form.c_Load_BB.c_input_BB[0].B_带宽 });
 
         Ui.Click(form, "button_del_data");
         Assert.Equal(1, form.c_Load_BB.NUM);
@@ -152,6 +161,15 @@ public class SpreadsheetTests
         Ui.Click(form, "button_保存估重结果");
         Assert.Equal("请先计算，再保存", Ui.Messages[Ui.Messages.Count - 1]);
 
+        // 填写默认值 after a calculation clears the results too, and brings back the common form.
+        Ui.Get<RadioButton>(form, "radioButton_混合机给料").Checked = true;
+        Ui.Click(form, "button_单条估重");
+        Ui.Click(form, "BT_默认值");
+        Ui.Click(form, "button_保存估重结果");
+        Assert.Equal("请先计算，再保存", Ui.Messages[Ui.Messages.Count - 1]);
+        list.CurrentCell = list[1, 0];
+        Assert.Equal(0, form.c_Load_BB.c_input_BB[1].TS_特殊形式);
+
         Ui.Click(form, "BT_Select_All");
         Assert.Equal(new object[] { false, false }, new[] { list[2, 0].Value, list[2, 1].Value });
         Assert.False(form.c_Load_BB.c_input_BB[1].if_checked);
@@ -164,11 +182,12 @@ public class SpreadsheetTests
     public void Drive_power_change_recalculates_and_results_are_saved_and_opened()
     {
         string dir = Ui.Folder();
+        string input = Path.Combine(dir, "甲工程胶带机估重—输入模板.xls");
         Form_main form;
         Ui.Start("Main_Excel", null, out form);
         Ui.Type_conveyor(form, "BC-1", "800", "300", "50", "5");
         Ui.Type_conveyor(form, "BC-2", "1000", "600", "120", "8");
-        Ui.Calculate(form, Path.Combine(dir, "甲工程胶带机估重—输入模板.xls"));
+        Ui.Calculate(form, input);
         Assert.Equal("计算完成", Ui.Messages[Ui.Messages.Count - 1]);
         ComboBox power = Ui.Get<ComboBox>(form, "comboBox_驱动功率");
         string total = Ui.Get<TextBox>(form, "textBox_重量_合计").Text;
@@ -179,6 +198,24 @@ public class SpreadsheetTests
         Assert.Equal(75, form.c_arry_AA.c_arry_aa[1].m_X_电机功率);
         Assert.NotEqual(total, Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
 
+        string bin = Ui.Folder();
+        string opened = Path.Combine(bin, "opened");
+        File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > \"" + opened + "\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        try
+        {
+            // Before any export there is no result file to open.
+            Ui.Click(form, "BT_Open_Dir");
+            System.Threading.Thread.Sleep(500);
+            Assert.False(File.Exists(opened));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+
         Ui.Click(form, "button_保存估重结果");
         Assert.Equal("计算结果保存完成,\n计算结果保存到输入表格相同的目录下！", Ui.Messages[Ui.Messages.Count - 1]);
         string result = Path.Combine(dir, "甲工程胶带机估重—详细结果.xls");
@@ -188,24 +225,27 @@ public class SpreadsheetTests
         Assert.Equal("EP-100", Sheet(result, "输送带").GetRow(3).GetCell(3).StringCellValue);
         Assert.Null(Sheet(result, "输送带").GetRow(4));
 
-        string bin = Ui.Folder();
-        File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(bin, "opened") + "\"\n");
-        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-        string path = Environment.GetEnvironmentVariable("PATH");
         Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
         try
         {
             Ui.Click(form, "BT_Open_Dir");
-            for (int i = 0; i < 100 && !File.Exists(Path.Combine(bin, "opened")); i++)
+            for (int i = 0; i < 100 && !File.Exists(opened); i++)
             {
                 System.Threading.Thread.Sleep(50);
             }
-            Assert.Equal(result, File.ReadAllText(Path.Combine(bin, "opened")).Trim());
+            Assert.Equal(result, File.ReadAllText(opened).Trim());
         }
         finally
         {
             Environment.SetEnvironmentVariable("PATH", path);
         }
+
+        // Reading the input back shows the first conveyor's results, whichever row was selected.
+        DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
+        list.CurrentCell = list[1, 1];
+        Ui.Files.Enqueue(input);
+        Ui.Click(form, "BT_Load");
+        Assert.Equal((form.c_arry_AA.c_arry_aa[0].m_w_总重 / 1000).ToString("0.00"), Ui.Get<TextBox>(form, "textBox_重量_合计").Text);
         Ui.Close(form);
     }
 

@@ -39,6 +39,29 @@ public class StartTests
         Ui.Close(form);
     }
 
+    // The mark that the window is open is a file in C:\GALSAZO_Revit_Tool\Data, which Mono's
+    // IOMAP takes from the current folder.
+    [Fact]
+    public void Main_Model_opens_its_window_again_after_it_was_closed()
+    {
+        Ui.Excel(true);
+        Directory.CreateDirectory(Path.Combine("C:", "GALSAZO_Revit_Tool", "Data"));
+        try
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                Form_main form;
+                Ui.Start("Main_Model", Ui.Model("host.model"), out form);
+                Assert.NotNull(form);
+                Ui.Close(form);
+            }
+        }
+        finally
+        {
+            Directory.Delete("C:", true);
+        }
+    }
+
     [Fact]
     public void Main_Model_leaves_out_an_unloaded_link()
     {
