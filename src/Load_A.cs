@@ -781,7 +781,7 @@ namespace Calcu_W
                         break;
                     string[] splitList = Regex.Split(strLine, @"\s+", RegexOptions.IgnoreCase);
                     c_arry_A10[m_row] = new A10();
-                    // Material names are compared case-sensitively in Get_A10_每层质量.
+                    // Get_A10_每层质量 matches the name in upper case, so names are written in upper case.
                     c_arry_A10[m_row].m_材料 = splitList[0];
                     c_arry_A10[m_row].m_每层质量 = Convert.ToSingle(splitList[1]);
                     m_num_A10_real = m_row + 1;
