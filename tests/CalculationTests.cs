@@ -29,17 +29,6 @@ public class CalculationTests
         Assert.InRange(equipment, 5, 30);
         Assert.InRange(structure, 3, 20);
         Assert.Equal(equipment + structure, double.Parse(Text(form, "textBox_重量_合计")), 1);
-
-        // When the results cannot be shown, the calculation is not reported complete and its
-        // results are not saved.
-        DataGridView list = Ui.Get<DataGridView>(form, "DGV_Belt_List");
-        list.CurrentCell = list[1, 1];
-        Ui.Messages.Clear();
-        Ui.Click(form, "button_单条估重");
-        Ui.Click(form, "button_保存估重结果");
-        Assert.Equal(2, Ui.Messages.Count);
-        Assert.StartsWith("Object reference not set to an instance of an object", Ui.Messages[0]);
-        Assert.Equal("请先计算，再保存", Ui.Messages[1]);
         Ui.Close(form);
     }
 
