@@ -31,15 +31,8 @@ public class ModelTests
         return double.Parse(Value(model, id, name), CultureInfo.InvariantCulture);
     }
 
-    // Takes a parameter out of a model file, as another user saving it without the parameter.
-    private static void Remove(string model, string name)
-    {
-        File.WriteAllLines(model, Array.FindAll(File.ReadAllLines(model), line => !line.Contains("\t" + name + "\t")));
-    }
-
     // The link's conveyor has the id of the host's BC-2, and the link's other element that of BC-1,
     // so a conveyor written into another model than its own shows.
-
     [Fact]
     public void Saved_inputs_reach_the_model_and_the_changed_link()
     {
@@ -71,7 +64,7 @@ public class ModelTests
         Assert.NotNull(form.c_Load_BB.c_input_BB[2]);
 
         // A link file that lost a parameter is not written, and the link stays loaded.
-        Remove(link, "桁架_m");
+        Ui.Remove_parameter(link, "桁架_m");
         Ui.Type(details, 2, 0, "190");
         Ui.Click(form, "BT_save");
 
@@ -103,7 +96,7 @@ public class ModelTests
         Assert.Equal(results[2].m_w_设备重, Number(link, 1002, "重量_设备"), 6);
 
         // A link file that lost a result parameter is not written, and the link stays loaded.
-        Remove(link, "D_头轮");
+        Ui.Remove_parameter(link, "D_头轮");
         Ui.Click(form, "button_保存估重结果");
         Assert.Contains("Object reference not set to an instance of an object", Ui.Messages);
 

@@ -97,7 +97,7 @@ public class StartTests
     {
         Ui.Excel(true);
         string model = Ui.Model("link.model");
-        File.WriteAllLines(model, System.Array.FindAll(File.ReadAllLines(model), line => !line.Contains("托辊d")));
+        Ui.Remove_parameter(model, "托辊d");
         Form_main form;
         Ui.Start("Main_Model", model, out form);
         Assert.Equal(model + "中，不存在参数：托辊d", Ui.Messages[0]);

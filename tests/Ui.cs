@@ -178,6 +178,13 @@ static class Ui
         return Path.Combine(dir, name);
     }
 
+    // Takes a parameter out of every element of a model file, as a user saving it without the
+    // parameter does.
+    public static void Remove_parameter(string model, string name)
+    {
+        File.WriteAllLines(model, Array.FindAll(File.ReadAllLines(model), line => !line.Contains("\t" + name + "\t")));
+    }
+
     private static void Answer()
     {
         foreach (Form f in Open_forms())
