@@ -6,9 +6,9 @@ namespace Calcu_W
 
 		public int num_real_AA = 0;
 
-		public AA[] c_arry_aa = new AA[100];
+		public AA[] c_arry_aa = new AA[num_AA];
 
-		public AA[] c_arry_aa_1 = new AA[100];
+		public AA[] c_arry_aa_1 = new AA[num_AA];
 
 		public void Creat_AA(int m_num_AA)
 		{
@@ -16,17 +16,15 @@ namespace Calcu_W
 			this.num_real_AA = m_num_AA;
 			// A value outside 0..100 only shows a message box, and both arrays are left holding
 			// null entries.
-			bool flag = m_num_AA < 0 || m_num_AA > 100;
-			if (flag)
+			if (m_num_AA < 0 || m_num_AA > num_AA)
 			{
-				string text = "'Arry_AA类，Creat_AA(int m_num_AA)中，m_num_AA=" + m_num_AA.ToString() + " 输入有误";
-				System.Windows.Forms.MessageBox.Show(text);
+				System.Windows.Forms.MessageBox.Show("'Arry_AA类，Creat_AA(int m_num_AA)中，m_num_AA=" + m_num_AA.ToString() + " 输入有误");
 			}
 			else
 			{
 				// All 100 slots are filled whatever the count, so any index below 100 is non-null
 				// after a valid call.
-				for (int i = 0; i < 100; i++)
+				for (int i = 0; i < num_AA; i++)
 				{
 					this.c_arry_aa[i] = new AA();
 					this.c_arry_aa_1[i] = new AA();
