@@ -846,39 +846,39 @@ namespace Calcu_W
                 {
                     A2 _A2 = c_Load_A.Get_A2(i);
                     double S = 0;
-                    if ((int)m_B == 500)
+                    if (m_B == 500)
                     {
                         S = (_A2.m_强度_B500) * 10;
                     }
-                    else if ((int)m_B == 650)
+                    else if (m_B == 650)
                     {
                         S = (_A2.m_强度_B650) * 10;
                     }
-                    else if ((int)m_B == 800)
+                    else if (m_B == 800)
                     {
                         S = (_A2.m_强度_B800) * 10;
                     }
-                    else if ((int)m_B == 1000)
+                    else if (m_B == 1000)
                     {
                         S = (_A2.m_强度_B1000) * 10;
                     }
-                    else if ((int)m_B == 1200)
+                    else if (m_B == 1200)
                     {
                         S = (_A2.m_强度_B1200) * 10;
                     }
-                    else if ((int)m_B == 1400)
+                    else if (m_B == 1400)
                     {
                         S = (_A2.m_强度_B1400) * 10;
                     }
-                    else if ((int)m_B == 1600)
+                    else if (m_B == 1600)
                     {
                         S = (_A2.m_强度_B1600) * 10;
                     }
-                    else if ((int)m_B == 1800)
+                    else if (m_B == 1800)
                     {
                         S = (_A2.m_强度_B1800) * 10;
                     }
-                    else if ((int)m_B == 2000)
+                    else if (m_B == 2000)
                     {
                         S = (_A2.m_强度_B2000) * 10;
                     }

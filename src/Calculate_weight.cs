@@ -23,12 +23,9 @@ namespace Calcu_W
             double m_Q_小时处理量 = c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率;//这一步计算需要电机功率数据
             string m_组合号 = c_arry_AA.c_arry_aa[m_belt_i].m_M;//机号，显示值
 
-            W1 m_w1 = new W1();
-            W2 m_w2 = new W2();
-            W3 m_w3 = new W3();
-            m_w1 = c_Load_A.Get_W1(m_名称,m_BD);
-            m_w2 = c_Load_A.Get_W2(m_名称,m_B_带宽,c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
-            m_w3 = c_Load_A.Get_W3(m_名称,m_B_带宽);
+            W1 m_w1 = c_Load_A.Get_W1(m_名称,m_BD);
+            W2 m_w2 = c_Load_A.Get_W2(m_名称,m_B_带宽,c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
+            W3 m_w3 = c_Load_A.Get_W3(m_名称,m_B_带宽);
             // The combination number is stored on the record before validation, so a failed lookup
             // still leaves null or "-" in m_X_组合号.
             c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 = c_Load_A.Get_W5(m_名称,m_B_带宽,m_V_带速,m_D_头轮直径,m_Q_小时处理量);

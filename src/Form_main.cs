@@ -1142,18 +1142,15 @@ namespace Calcu_W
                 // Maps YG_电极 to m_NN: 1 gives 1460, 2 gives 960, any other value gives 730.
                 if (c_Load_BB.c_input_BB[i].YG_电极 == 1)
                 {
-                    float k2 = 1460;
-                    c_arry_AA.c_arry_aa[i].m_NN = k2;
+                    c_arry_AA.c_arry_aa[i].m_NN = 1460;
                 }
                 else if (c_Load_BB.c_input_BB[i].YG_电极 == 2)
                 {
-                    float k2 = 960;
-                    c_arry_AA.c_arry_aa[i].m_NN = k2;
+                    c_arry_AA.c_arry_aa[i].m_NN = 960;
                 }
                 else
                 {
-                    float k2 = 730;
-                    c_arry_AA.c_arry_aa[i].m_NN = k2;
+                    c_arry_AA.c_arry_aa[i].m_NN = 730;
                 }
                 c_arry_AA.c_arry_aa[i].m_TT = c_Load_BB.c_input_BB[i].TT_制时;
             }
@@ -1174,10 +1171,9 @@ namespace Calcu_W
                     Exception ex = new Exception( ST1);
                     throw ex;
                 }
-                double P = 0;
                  // The same power P is passed to the tension and pulley steps, so these steps must
                  // keep this order.
-                 P = c_calculate.Caculate_功率(i, ref c_Load_BB, ref c_Load_A, ref c_arry_AA);
+                 double P = c_calculate.Caculate_功率(i, ref c_Load_BB, ref c_Load_A, ref c_arry_AA);
                 c_calculate.Caculate_张力(i, P, ref c_Load_BB, ref c_Load_A, ref c_arry_AA);
                 string ST2 = c_calculate.Calculate_滚筒(i, P, ref c_Load_BB, ref c_Load_A, ref c_arry_AA);
                 if (ST2 != "OK")

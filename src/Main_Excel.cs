@@ -15,7 +15,6 @@ using Application = Autodesk.Revit.ApplicationServices.Application;
 
 using Autodesk.Windows;
 using Color = Autodesk.Revit.DB.Color;
-using NPOI.SS.UserModel;
 
 namespace Calcu_W
 {
@@ -35,8 +34,6 @@ namespace Calcu_W
           ref string message,
           ElementSet elements)
         {
-            IRow MyTestRow = null;
-            
             // The form is shown modeless over the Revit window, so Execute returns at once while
             // the form stays open.
             Form_main F_form_main = new Form_main();
