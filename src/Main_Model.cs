@@ -28,7 +28,7 @@ namespace Calcu_W
         {
             // A result of 0 is taken to mean that Office is not found. The command fails before
             // any model data is read.
-            if(Tool_File.panduan() == 0)
+            if(Tool_File.Get_Excel_version() == 0)
             {
                 MessageBox.Show("未检测到Office程序，请安装2013版或2016版Office");
                 return Result.Failed;

@@ -216,32 +216,32 @@ namespace Calcu_W
         /// 判断是否安装office2013 2016
         /// </summary>
         /// <returns></returns>
-        public static int panduan()
+        public static int Get_Excel_version()
         {
-            int word_ver = 0;
+            int excel_ver = 0;
             // Only the LocalMachine view used by this process is searched.
             RegistryKey view = Registry.LocalMachine;
 
-            RegistryKey word2010 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Word\\InstallRoot\\");
-            RegistryKey excel2010 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Excel\\InstallRoot\\");
-            RegistryKey access2010 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Access\\InstallRoot\\");
+            RegistryKey word2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Word\\InstallRoot\\");
+            RegistryKey excel2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Excel\\InstallRoot\\");
+            RegistryKey access2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\15.0\\Access\\InstallRoot\\");
 
-            RegistryKey word2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Word\\InstallRoot\\");
-            RegistryKey excel2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Excel\\InstallRoot\\");
-            RegistryKey access2013 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Access\\InstallRoot\\");
+            RegistryKey word2016 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Word\\InstallRoot\\");
+            RegistryKey excel2016 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Excel\\InstallRoot\\");
+            RegistryKey access2016 = view.OpenSubKey(@"SOFTWARE\\Microsoft\\Office\\16.0\\Access\\InstallRoot\\");
 
 
             // Only the Excel keys decide the result. 0 means neither found, 1 means the "15.0" key
             // was found, and 2 means "16.0" was found, which wins because it is checked last.
-            if (excel2010 != null)
-            {
-                word_ver = 1;
-            }
             if (excel2013 != null)
             {
-                word_ver = 2;
+                excel_ver = 1;
             }
-            foreach (RegistryKey key in new RegistryKey[] { word2010, excel2010, access2010, word2013, excel2013, access2013 })
+            if (excel2016 != null)
+            {
+                excel_ver = 2;
+            }
+            foreach (RegistryKey key in new RegistryKey[] { word2013, excel2013, access2013, word2016, excel2016, access2016 })
             {
                 if (key != null)
                 {
@@ -249,7 +249,7 @@ namespace Calcu_W
                 }
             }
 
-            return word_ver;
+            return excel_ver;
         }
 
     }

@@ -153,7 +153,7 @@ static class Ui
     }
 
     // Registers Excel 2016 as its installer does, or removes it. The key is spelt as
-    // Tool_File.panduan reads it, so that Mono's cache of open keys sees the change.
+    // Tool_File.Get_Excel_version reads it, so that Mono's cache of open keys sees the change.
     public static void Excel(bool installed)
     {
         const string key = @"SOFTWARE\\Microsoft\\Office\\16.0\\Excel\\InstallRoot\\";
