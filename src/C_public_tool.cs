@@ -25,17 +25,16 @@ namespace Calcu_W
                 return false;
             }
         }
-        //ich 转 mm
-        public static double Trans_ich_to_mm(double L)
+        //英尺 转 mm
+        public static double Trans_feet_to_mm(double L)
         {
-            // 1 foot is 304.8 mm, so 2 converts to 609.6. Revit internal lengths are in feet even
-            // though the name says "ich".
-            return 1.0 * L * 304.8;
+            // 1 foot is 304.8 mm, so 2 converts to 609.6. Revit internal lengths are in feet.
+            return L * 304.8;
         }
-        //mm 转 ich
-        public static double Trans_mm_to_ich(double L)
+        //mm 转 英尺
+        public static double Trans_mm_to_feet(double L)
         {
-            return 1.0 * L / 304.8;
+            return L / 304.8;
         }
     }
 }

@@ -111,7 +111,7 @@ namespace Calcu_W
                 // document with false. Belts already read from this document are then not counted,
                 // because NUM is set only at the end.
                 p = e.LookupParameter("B"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：B"); return false; }
-                else { data = C_public_tool.Trans_ich_to_mm(p.AsDouble()); F_form_main.c_Load_BB.c_input_BB[i_count].B_带宽 = (int) data; }
+                else { data = C_public_tool.Trans_feet_to_mm(p.AsDouble()); F_form_main.c_Load_BB.c_input_BB[i_count].B_带宽 = (int) data; }
 
                 p = e.LookupParameter("运量"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：运量"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].Q_运量 = p.AsDouble(); }
@@ -120,13 +120,13 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].V_带速 = p.AsDouble(); }
 
                 p = e.LookupParameter("L_头尾水平距离"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：L_头尾水平距离"); return false; }
-                else { data = C_public_tool.Trans_ich_to_mm(p.AsDouble()) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].LH_影长 = data; }
+                else { data = C_public_tool.Trans_feet_to_mm(p.AsDouble()) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].LH_影长 = data; }
 
                 p = e.LookupParameter("H_头尾高差"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：H_头尾高差"); return false; }
-                else { data = p.AsDouble(); data = C_public_tool.Trans_ich_to_mm(data) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].H_机高 = data; }
+                else { data = p.AsDouble(); data = C_public_tool.Trans_feet_to_mm(data) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].H_机高 = data; }
 
                 p = e.LookupParameter("L_胶带机长度"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：L_胶带机长度"); return false; }
-                else { data = p.AsDouble(); data = C_public_tool.Trans_ich_to_mm(data); F_form_main.c_Load_BB.c_input_BB[i_count].L_实长 = data; }
+                else { data = p.AsDouble(); data = C_public_tool.Trans_feet_to_mm(data); F_form_main.c_Load_BB.c_input_BB[i_count].L_实长 = data; }
 
                 p = e.LookupParameter("漏斗个数"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：漏斗个数"); return false; }
                 else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].LD_漏斗个数 = INT; }

@@ -84,16 +84,12 @@ namespace Calcu_W
                         param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
 
 
-                        // The pulley diameter D is changed from millimetres to inch units before
+                        // The pulley diameter D is changed from millimetres to feet before
                         // it is stored.
-                        double O2 = C_public_tool.Trans_mm_to_ich(c_arry_AA.c_arry_aa[ok].D);
-
                         param2 = win.LookupParameter("D_头轮");
-                        param2.Set(O2);
-                        double f = c_arry_AA.c_arry_aa[ok].m_输送带长度;
-
+                        param2.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[ok].D));
                         param2 = win.LookupParameter("L_输送带长度");
-                        param2.Set(f);
+                        param2.Set(c_arry_AA.c_arry_aa[ok].m_输送带长度);
 
                     }
 
@@ -208,14 +204,10 @@ namespace Calcu_W
                                     param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
 
 
-                                    double O2 = C_public_tool.Trans_mm_to_ich(c_arry_AA.c_arry_aa[ok].D);
-
                                     param2 = win.LookupParameter("D_头轮");
-                                    param2.Set(O2);
-                                    double f = c_arry_AA.c_arry_aa[ok].m_输送带长度;
-
+                                    param2.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[ok].D));
                                     param2 = win.LookupParameter("L_输送带长度");
-                                    param2.Set(f);
+                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_输送带长度);
 
 
 
