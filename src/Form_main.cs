@@ -50,7 +50,7 @@ namespace Calcu_W
 
 
         //Revit 系统的状态
-        private int wording_systerm_model = 1;
+        private int m_working_system = 1;
 
         /// <summary>
         /// Builds the conveyor-planning window. The details grid (DGV_Belt_Message) always holds
@@ -136,7 +136,7 @@ namespace Calcu_W
         /// off while the fields are set, so these writes do not clear the results a second time.
         /// The results are then cleared explicitly.
         /// </summary>
-        private void Write_MRZ() {
+        private void Write_默认值() {
             m_if_need_action = false;
 
             // The default belt speed of 1.6 is one of the values in the belt-speed drop-down.
@@ -654,7 +654,7 @@ namespace Calcu_W
 
 
             //数据
-            wording_systerm_model = 2;
+            m_working_system = 2;
 
             //不可更改
             DGV_Belt_Message[0, 0].ReadOnly = true;
@@ -687,7 +687,7 @@ namespace Calcu_W
             button_del_data.Enabled = true;
 
             //数据
-            wording_systerm_model = 1;
+            m_working_system = 1;
 
             //可更改
             DGV_Belt_Message[0, 0].ReadOnly = true;
@@ -1390,7 +1390,7 @@ namespace Calcu_W
 
             // The Revit write runs even when the Excel write above failed. Raise only queues it,
             // so the status text below appears before Revit has applied the change.
-            if (wording_systerm_model == 2)
+            if (m_working_system == 2)
             {
                 Command_Save_Input.Init(ref c_Load_BB);
                 hander_Save_input.Raise();
@@ -1609,7 +1609,7 @@ namespace Calcu_W
                     return;
                 }
 
-                if (wording_systerm_model == 2)
+                if (m_working_system == 2)
                 {
                     Command_Save_Output.Init(ref c_Load_BB, ref c_arry_AA);
                     hander_Save_output.Raise();
@@ -2275,7 +2275,7 @@ namespace Calcu_W
 
         private void BT_默认值_Click(object sender, EventArgs e)
         {
-            Write_MRZ();
+            Write_默认值();
         }
 
         /// <summary>
