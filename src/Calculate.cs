@@ -459,12 +459,12 @@ namespace Calcu_W
 
         c_arry_AA.c_arry_aa[m_belt_i].m_MU = m_MU;
 
-        double double_pai,LJ_qb, qbg, qbg_x, LJ_A, LJ_B, LJ_C, LJ_D, LJ_E;
+        double m_RF_弧度,LJ_qb, qbg, qbg_x, LJ_A, LJ_B, LJ_C, LJ_D, LJ_E;
         double LJ_S_Smin;
 
         //计算作用在传动滚筒两边上的张力
 
-        double_pai = 3.1416 * m_RF * DN / 180.00;
+        m_RF_弧度 = 3.1416 * m_RF * DN / 180.00;
         LJ_qb = m_qd + m_q1;
         qbg = LJ_qb + m_qg;
         qbg_x = m_qd + m_qgx;
@@ -494,7 +494,7 @@ namespace Calcu_W
         double LJ_H = Math.Abs(102 * m_NC / m_V);      
         // Euler limit for the tight side: S = P·e^{μα}/(e^{μα} − 1). With μ = 0.3 and α = π,
         // e^{0.94} ≈ 2.57, so S ≈ 1.64 P.
-        double LJ_X = Math.Exp(m_MU * double_pai) *LJ_H/ (Math.Exp(m_MU * double_pai)-1);
+        double LJ_X = Math.Exp(m_MU * m_RF_弧度) *LJ_H/ (Math.Exp(m_MU * m_RF_弧度)-1);
         double LJ_Y;
         double Smin;
         double LJ_LJ = 5 * LJ_qb * Math.Cos(3.1416 * m_BO / 180);
@@ -641,7 +641,7 @@ namespace Calcu_W
               
             int[] LG = new int[6];
             int LG_num = 0;
-            bool C_Please = false;
+            bool if_found = false;
                               
                   
                         for (int i=s1;i<=s2;i++)
@@ -668,7 +668,7 @@ namespace Calcu_W
 
                                 if (Ffi < m_FC)//合力小于许用合力
                                 {
-                                    C_Please = true;
+                                    if_found = true;
                                     LG[LG_num] = i;
                                     LG_num++;
                                     // At most six candidates are collected, because LG has six
@@ -683,7 +683,7 @@ namespace Calcu_W
                             // When the last row of the width run is reached with no candidate, the
                             // last row's data is stored, the belt is tagged as needing a
                             // non-standard pulley, and the method returns early.
-                            if (C_Please == false && i == s2)
+                            if (if_found == false && i == s2)
                             {
                                 double m_F0 = c_arry_AA.c_arry_aa[m_belt_i].m_Smax+2* c_arry_AA.c_arry_aa[m_belt_i].m_Smin;
 
@@ -791,9 +791,9 @@ namespace Calcu_W
                 {
                     // WB is converted from degrees to radians before the cosine and sine are
                     // taken.
-                    double m_cos = 3.1416 * m_WB / 180;
+                    double m_WB_弧度 = 3.1416 * m_WB / 180;
                     m_PT = 2.1 * m_SW;
-                    LJ_A = (m_PT + (0.04 * Math.Cos(m_cos) - Math.Sin(m_cos)) * LJ_I) * 1.1 / 10 - LJ_J;
+                    LJ_A = (m_PT + (0.04 * Math.Cos(m_WB_弧度) - Math.Sin(m_WB_弧度)) * LJ_I) * 1.1 / 10 - LJ_J;
                 }
 
                 c_arry_AA.c_arry_aa[m_belt_i].m_P1 = m_PT;

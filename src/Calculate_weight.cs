@@ -18,24 +18,23 @@ namespace Calcu_W
             double m_D_头轮直径 = c_Load_A.Get_A3(m_名称,m_BD).m_D_传动滚筒直径;
             double m_V_带速 = c_Load_BB.c_input_BB[m_belt_i].V_带速;
 
-            // The value passed to Get_W5 as m_Q_小时处理量 is read from m_X_电机功率, as the comment says.
-            // A change to the motor power field therefore changes the combination lookup.
-            double m_Q_小时处理量 = c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率;//这一步计算需要电机功率数据
-            string m_组合号 = c_arry_AA.c_arry_aa[m_belt_i].m_M;//机号，显示值
+            // A change to the motor power field changes the combination lookup.
+            double m_P_电机功率 = c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率;//这一步计算需要电机功率数据
+            string m_机号 = c_arry_AA.c_arry_aa[m_belt_i].m_M;//机号，显示值
 
             W1 m_w1 = c_Load_A.Get_W1(m_名称,m_BD);
             W2 m_w2 = c_Load_A.Get_W2(m_名称,m_B_带宽,c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
             W3 m_w3 = c_Load_A.Get_W3(m_名称,m_B_带宽);
             // The combination number is stored on the record before validation, so a failed lookup
             // still leaves null or "-" in m_X_组合号.
-            c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 = c_Load_A.Get_W5(m_名称,m_B_带宽,m_V_带速,m_D_头轮直径,m_Q_小时处理量);
+            c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 = c_Load_A.Get_W5(m_名称,m_B_带宽,m_V_带速,m_D_头轮直径,m_P_电机功率);
 
             // Every Get_W4 call below is keyed by m_X_组合号, so calculation stops here rather than
             // querying with a missing key.
             if (c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 == null || c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 == "-")
             {
-                string m_向导说明文 = "Get_W5 : 胶带机：" + m_组合号 + "中m_组合号=" + c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 + "， 没有对应值"
-                 + "\nm_B=" + m_B_带宽.ToString() + ",m_V=" + m_V_带速.ToString() + ",m_D_头轮=" + m_D_头轮直径.ToString() + ",m_Q=" + m_Q_小时处理量.ToString();
+                string m_向导说明文 = "Get_W5 : 胶带机：" + m_机号 + "中m_组合号=" + c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号 + "， 没有对应值"
+                 + "\nm_B=" + m_B_带宽.ToString() + ",m_V=" + m_V_带速.ToString() + ",m_D_头轮=" + m_D_头轮直径.ToString() + ",m_Q=" + m_P_电机功率.ToString();
                 MessageBox.Show(m_向导说明文);
                 return false;
             }
@@ -43,14 +42,14 @@ namespace Calcu_W
             //从表2找驱动装置、驱动架质量、制动器功率
             if (c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率 >= 200)//电机功率大于等于200kw 驱动装置按组合5计算
             {
-            c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_驱动装置质量;
+            c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_驱动装置质量;
             // The backstop model is taken from combination "3" while the drive mass comes from
             // "5". The backstop weight is then added onto the drive mass.
-            string m_逆止器型号 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_逆止器型号;
+            string m_逆止器型号 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_逆止器型号;
             double m_w6_逆止器 = c_Load_A.Get_W6(m_名称,m_逆止器型号);
             c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 += m_w6_逆止器;
 
-            string m_制动器型号 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_制动器型号;
+            string m_制动器型号 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_制动器型号;
             c_arry_AA.c_arry_aa[m_belt_i].m_X_制动器功率 = c_Load_A.Get_W7(m_名称,m_制动器型号);
                 // With the low platform (DJ_低交平台 == 1) the drive frame weight is zero in every
                 // branch, and the head frame uses m_w_低交支架 instead.
@@ -60,33 +59,33 @@ namespace Calcu_W
                 }
                 else
                 {
-                    string m_驱动架图号 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_驱动架图号;
+                    string m_驱动架图号 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"5").m_驱动架图号;
                         c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动架 = c_Load_A.Get_W8(m_名称,m_驱动架图号);
                 }
             }
             else if (c_arry_AA.c_arry_aa[m_belt_i].m_MT > 0)//是维修皮带机 按组合3计算
             {
-                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_驱动装置质量;
+                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_驱动装置质量;
                 if (c_Load_BB.c_input_BB[m_belt_i].DJ_低交平台 == 1)
                 {
                     c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动架 = 0;
                 }
                 else
                 {
-                    string m_驱动架图号 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_驱动架图号;
+                    string m_驱动架图号 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"3").m_驱动架图号;
                         c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动架 = c_Load_A.Get_W8(m_名称,m_驱动架图号);
                 }
             }
             else //找表1获取组合1对应的质量
             {//正常的通用机型
-                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"1").m_驱动装置质量;
+                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动装置 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"1").m_驱动装置质量;
                 if (c_Load_BB.c_input_BB[m_belt_i].DJ_低交平台 == 1)
                 {
                     c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动架 = 0;
                 }
                 else
                 {
-                    string m_驱动架图号 = c_Load_A.Get_W4(m_组合号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"1").m_驱动架图号;
+                    string m_驱动架图号 = c_Load_A.Get_W4(m_机号,c_arry_AA.c_arry_aa[m_belt_i].m_X_组合号,"1").m_驱动架图号;
                         c_arry_AA.c_arry_aa[m_belt_i].m_S_w_驱动架 = c_Load_A.Get_W8(m_名称,m_驱动架图号);
                 }
             }
@@ -182,9 +181,9 @@ namespace Calcu_W
             {
                 // The gravity take-up has two pulleys selected by axle_diameter, with load m_SW ×
                 // 1.414 × 1.2. m_P1 / 10 × 0.9 is added for the take-up set.
-                double m_螺旋拉紧 = 2*c_Load_A.Get_W9(m_名称,c_Load_BB.c_input_BB[m_belt_i].M_名称,m_B_带宽,axle_diameter,c_arry_AA.c_arry_aa[m_belt_i].m_SW * 1.414 * 1.2);
+                double m_拉紧滚筒 = 2*c_Load_A.Get_W9(m_名称,c_Load_BB.c_input_BB[m_belt_i].M_名称,m_B_带宽,axle_diameter,c_arry_AA.c_arry_aa[m_belt_i].m_SW * 1.414 * 1.2);
                 double m_拉紧全套 = c_arry_AA.c_arry_aa[m_belt_i].m_P1 / 10 * 0.9;
-                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_拉紧全套 = m_螺旋拉紧 + m_拉紧全套;
+                c_arry_AA.c_arry_aa[m_belt_i].m_S_w_拉紧全套 = m_拉紧滚筒 + m_拉紧全套;
                 c_arry_AA.c_arry_aa[m_belt_i].m_J_w_车拉塔架 = 0;
 
                 // The stroke is based on loop length. Example: L_实长 = 100 and D = 1000 mm give m_W
