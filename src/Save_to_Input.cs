@@ -60,75 +60,75 @@ namespace Calcu_W
                
                 // Indexes c_input_BB from 0 to NUM-1, so NUM must not be larger than the array
                 // length.
-                for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                for (int m_belt_i = 0; m_belt_i < c_Load_BB.NUM; m_belt_i++)
                 {
                     // Id_Belt is an element id number in the model the belt was read from; only
                     // the host's belts (Id_Link 0) are looked up here, and each link's own belts
                     // further down.
-                    ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
-                    Element win = doc.GetElement(Idg);
+                    ElementId belt_id = new ElementId(c_Load_BB.c_input_BB[m_belt_i].Id_Belt);
+                    Element belt = doc.GetElement(belt_id);
                     // Elements that are not found are skipped. A parameter name that is not found
                     // gives null, and the Set call after it then throws, which ends the whole run.
-                    if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == 0)
+                    if (belt != null && c_Load_BB.c_input_BB[m_belt_i].Id_Link == 0)
                     {
-                        Parameter param2;
-                        param2 = win.LookupParameter("胶带机名称");
-                        param2.Set(c_Load_BB.c_input_BB[ok].M_名称);
-                        param2 = win.LookupParameter("运量");
-                        param2.Set(c_Load_BB.c_input_BB[ok].Q_运量);
-                        param2 = win.LookupParameter("带速");
-                        param2.Set(c_Load_BB.c_input_BB[ok].V_带速);
-                        param2 = win.LookupParameter("受料点数");
-                        param2.Set(c_Load_BB.c_input_BB[ok].SL_受料点个数);
-                        param2 = win.LookupParameter("漏斗个数");
-                        param2.Set(c_Load_BB.c_input_BB[ok].LD_漏斗个数);
-                        param2 = win.LookupParameter("托辊d");
-                        param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
-                        param2 = win.LookupParameter("导料槽长_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].BC_板长);
-                        param2 = win.LookupParameter("雨罩长_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].FYZ_雨罩长);
-                        param2 = win.LookupParameter("保温罩长_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].BWZ_保温罩长);
-                        param2 = win.LookupParameter("溜槽长_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].LC_溜槽长);
-                        param2 = win.LookupParameter("钢衬板_mm");
-                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                        param2 = win.LookupParameter("机旁平台_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].JP_机旁平台长);
-                        param2 = win.LookupParameter("犁卸");
-                        param2.Set(c_Load_BB.c_input_BB[ok].LX_犁卸个数);
+                        Parameter param;
+                        param = belt.LookupParameter("胶带机名称");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].M_名称);
+                        param = belt.LookupParameter("运量");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].Q_运量);
+                        param = belt.LookupParameter("带速");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].V_带速);
+                        param = belt.LookupParameter("受料点数");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].SL_受料点个数);
+                        param = belt.LookupParameter("漏斗个数");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].LD_漏斗个数);
+                        param = belt.LookupParameter("托辊d");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
+                        param = belt.LookupParameter("导料槽长_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].BC_板长);
+                        param = belt.LookupParameter("雨罩长_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].FYZ_雨罩长);
+                        param = belt.LookupParameter("保温罩长_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].BWZ_保温罩长);
+                        param = belt.LookupParameter("溜槽长_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].LC_溜槽长);
+                        param = belt.LookupParameter("钢衬板_mm");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                        param = belt.LookupParameter("机旁平台_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].JP_机旁平台长);
+                        param = belt.LookupParameter("犁卸");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].LX_犁卸个数);
                         // Sets the same parameters again with the same values, so these lines
                         // leave the element unchanged.
-                        param2 = win.LookupParameter("钢衬板_mm");
-                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                        param2 = win.LookupParameter("钢衬板_mm");
-                        param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                        param2 = win.LookupParameter("托辊d");
-                        param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+                        param = belt.LookupParameter("钢衬板_mm");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                        param = belt.LookupParameter("钢衬板_mm");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                        param = belt.LookupParameter("托辊d");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
 
 
-                        param2 = win.LookupParameter("上胶_mm");
-                        param2.Set(c_Load_BB.c_input_BB[ok].JC_上胶层);
-                        param2 = win.LookupParameter("下胶_mm");
-                        param2.Set(c_Load_BB.c_input_BB[ok].JC_下胶层);
-                        param2 = win.LookupParameter("拉紧方式");
-                        param2.Set(c_Load_BB.c_input_BB[ok].LJ_拉紧_输入);
-                        param2 = win.LookupParameter("低交");
-                        param2.Set(c_Load_BB.c_input_BB[ok].DJ_低交平台);
+                        param = belt.LookupParameter("上胶_mm");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].JC_上胶层);
+                        param = belt.LookupParameter("下胶_mm");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].JC_下胶层);
+                        param = belt.LookupParameter("拉紧方式");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].LJ_拉紧_输入);
+                        param = belt.LookupParameter("低交");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].DJ_低交平台);
 
-                        param2 = win.LookupParameter("三通");
-                        param2.Set(c_Load_BB.c_input_BB[ok].ST_三通);
-                        param2 = win.LookupParameter("卸车");
-                        param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车);
-                        param2 = win.LookupParameter("卸车轨道长_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车轨道长);
+                        param = belt.LookupParameter("三通");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].ST_三通);
+                        param = belt.LookupParameter("卸车");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].XC_卸车);
+                        param = belt.LookupParameter("卸车轨道长_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].XC_卸车轨道长);
 
-                        param2 = win.LookupParameter("桁架_m");
-                        param2.Set(c_Load_BB.c_input_BB[ok].HJ_桁架长度);
+                        param = belt.LookupParameter("桁架_m");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].HJ_桁架长度);
 
-                        param2 = win.LookupParameter("特殊形式");
-                        param2.Set(c_Load_BB.c_input_BB[ok].TS_特殊形式);
+                        param = belt.LookupParameter("特殊形式");
+                        param.Set(c_Load_BB.c_input_BB[m_belt_i].TS_特殊形式);
 
                     }
 
@@ -150,14 +150,14 @@ namespace Calcu_W
 
                 foreach (RevitLinkInstance rli in Collector.ToElements())
                 {
-                    Document doci = rli.GetLinkDocument();
+                    Document link_doc = rli.GetLinkDocument();
                     // Link instances whose document is not loaded are skipped, since PathName is
                     // read from the loaded document.
-                    if (doci != null)
+                    if (link_doc != null)
                     {
                         ElementId typeId = rli.GetTypeId();
                         c_linkType = doc.GetElement(typeId) as RevitLinkType;
-                        String m_name = doci.PathName;
+                        String m_name = link_doc.PathName;
                         bool if_equal = false;
                         // The instance id is turned into an int through its string form so it can
                         // be compared with Id_Link.
@@ -201,68 +201,68 @@ namespace Calcu_W
 
 
 
-                            for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                            for (int m_belt_i = 0; m_belt_i < c_Load_BB.NUM; m_belt_i++)
                             {
-                                ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
-                                Element win = c_doc.GetElement(Idg);
-                                if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == index)
+                                ElementId belt_id = new ElementId(c_Load_BB.c_input_BB[m_belt_i].Id_Belt);
+                                Element belt = c_doc.GetElement(belt_id);
+                                if (belt != null && c_Load_BB.c_input_BB[m_belt_i].Id_Link == index)
                                 {
-                                    Parameter param2;
-                                    param2 = win.LookupParameter("胶带机名称");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].M_名称);
-                                    param2 = win.LookupParameter("运量");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].Q_运量);
-                                    param2 = win.LookupParameter("带速");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].V_带速);
-                                    param2 = win.LookupParameter("受料点数");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].SL_受料点个数);
-                                    param2 = win.LookupParameter("漏斗个数");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].LD_漏斗个数);
-                                    param2 = win.LookupParameter("托辊d");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
-                                    param2 = win.LookupParameter("导料槽长_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].BC_板长);
-                                    param2 = win.LookupParameter("雨罩长_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].FYZ_雨罩长);
-                                    param2 = win.LookupParameter("保温罩长_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].BWZ_保温罩长);
-                                    param2 = win.LookupParameter("溜槽长_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].LC_溜槽长);
-                                    param2 = win.LookupParameter("钢衬板_mm");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                                    param2 = win.LookupParameter("机旁平台_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].JP_机旁平台长);
-                                    param2 = win.LookupParameter("犁卸");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].LX_犁卸个数);
-                                    param2 = win.LookupParameter("钢衬板_mm");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                                    param2 = win.LookupParameter("钢衬板_mm");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].CB_衬板厚);
-                                    param2 = win.LookupParameter("托辊d");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].TG_托辊d);
+                                    Parameter param;
+                                    param = belt.LookupParameter("胶带机名称");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].M_名称);
+                                    param = belt.LookupParameter("运量");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].Q_运量);
+                                    param = belt.LookupParameter("带速");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].V_带速);
+                                    param = belt.LookupParameter("受料点数");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].SL_受料点个数);
+                                    param = belt.LookupParameter("漏斗个数");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].LD_漏斗个数);
+                                    param = belt.LookupParameter("托辊d");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
+                                    param = belt.LookupParameter("导料槽长_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].BC_板长);
+                                    param = belt.LookupParameter("雨罩长_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].FYZ_雨罩长);
+                                    param = belt.LookupParameter("保温罩长_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].BWZ_保温罩长);
+                                    param = belt.LookupParameter("溜槽长_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].LC_溜槽长);
+                                    param = belt.LookupParameter("钢衬板_mm");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                                    param = belt.LookupParameter("机旁平台_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].JP_机旁平台长);
+                                    param = belt.LookupParameter("犁卸");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].LX_犁卸个数);
+                                    param = belt.LookupParameter("钢衬板_mm");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                                    param = belt.LookupParameter("钢衬板_mm");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].CB_衬板厚);
+                                    param = belt.LookupParameter("托辊d");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].TG_托辊d);
 
 
-                                    param2 = win.LookupParameter("上胶_mm");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].JC_上胶层);
-                                    param2 = win.LookupParameter("下胶_mm");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].JC_下胶层);
-                                    param2 = win.LookupParameter("拉紧方式");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].LJ_拉紧_输入);
-                                    param2 = win.LookupParameter("低交");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].DJ_低交平台);
+                                    param = belt.LookupParameter("上胶_mm");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].JC_上胶层);
+                                    param = belt.LookupParameter("下胶_mm");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].JC_下胶层);
+                                    param = belt.LookupParameter("拉紧方式");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].LJ_拉紧_输入);
+                                    param = belt.LookupParameter("低交");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].DJ_低交平台);
 
-                                    param2 = win.LookupParameter("三通");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].ST_三通);
-                                    param2 = win.LookupParameter("卸车");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车);
-                                    param2 = win.LookupParameter("卸车轨道长_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].XC_卸车轨道长);
+                                    param = belt.LookupParameter("三通");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].ST_三通);
+                                    param = belt.LookupParameter("卸车");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].XC_卸车);
+                                    param = belt.LookupParameter("卸车轨道长_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].XC_卸车轨道长);
 
-                                    param2 = win.LookupParameter("桁架_m");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].HJ_桁架长度);
+                                    param = belt.LookupParameter("桁架_m");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].HJ_桁架长度);
 
-                                    param2 = win.LookupParameter("特殊形式");
-                                    param2.Set(c_Load_BB.c_input_BB[ok].TS_特殊形式);
+                                    param = belt.LookupParameter("特殊形式");
+                                    param.Set(c_Load_BB.c_input_BB[m_belt_i].TS_特殊形式);
 
                                 }
                             }

@@ -24,8 +24,7 @@ namespace Calcu_W
 
 
         /// <summary>
-        /// c_arry_aa is indexed the same way as c_input_BB, so entry ok holds the results for belt
-        /// ok.
+        /// c_arry_aa is indexed the same way as c_input_BB, so entry i holds the results for belt i.
         /// </summary>
         public void Init(ref Load_BB c_Load_BB_S, ref Arry_AA c_arry_AA_S)
         {
@@ -64,32 +63,32 @@ namespace Calcu_W
                 trans = new Transaction(doc);
                 trans.Start("SaveBelt");
 
-                for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                for (int m_belt_i = 0; m_belt_i < c_Load_BB.NUM; m_belt_i++)
                 {
-                    ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
-                    Element win = doc.GetElement(Idg);
+                    ElementId belt_id = new ElementId(c_Load_BB.c_input_BB[m_belt_i].Id_Belt);
+                    Element belt = doc.GetElement(belt_id);
                     // Only the host's belts (Id_Link 0) are written here; a link's belts are
                     // written into the link below.
-                    if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == 0)
+                    if (belt != null && c_Load_BB.c_input_BB[m_belt_i].Id_Link == 0)
                     {
-                        Parameter param2;
+                        Parameter param;
                        
 
 
-                        param2 = win.LookupParameter("重量_设备");
-                        param2.Set(c_arry_AA.c_arry_aa[ok].m_w_设备重);
-                        param2 = win.LookupParameter("重量_结构件");
-                        param2.Set(c_arry_AA.c_arry_aa[ok].m_w_结构件重);
-                        param2 = win.LookupParameter("功率");
-                        param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
+                        param = belt.LookupParameter("重量_设备");
+                        param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_w_设备重);
+                        param = belt.LookupParameter("重量_结构件");
+                        param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_w_结构件重);
+                        param = belt.LookupParameter("功率");
+                        param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率);
 
 
                         // The pulley diameter D is changed from millimetres to feet before
                         // it is stored.
-                        param2 = win.LookupParameter("D_头轮");
-                        param2.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[ok].D));
-                        param2 = win.LookupParameter("L_输送带长度");
-                        param2.Set(c_arry_AA.c_arry_aa[ok].m_输送带长度);
+                        param = belt.LookupParameter("D_头轮");
+                        param.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[m_belt_i].D));
+                        param = belt.LookupParameter("L_输送带长度");
+                        param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_输送带长度);
 
                     }
 
@@ -110,12 +109,12 @@ namespace Calcu_W
 
                 foreach (RevitLinkInstance rli in Collector.ToElements())
                 {
-                    Document doci = rli.GetLinkDocument();
-                    if (doci != null)
+                    Document link_doc = rli.GetLinkDocument();
+                    if (link_doc != null)
                     {
                         ElementId typeId = rli.GetTypeId();
                         c_linkType = doc.GetElement(typeId) as RevitLinkType;
-                        String m_name = doci.PathName;
+                        String m_name = link_doc.PathName;
                         bool if_equal = false;
                         int index = Convert.ToInt32(rli.Id.ToString());
 
@@ -184,30 +183,30 @@ namespace Calcu_W
 
 
 
-                            for (int ok = 0; ok < c_Load_BB.NUM; ok++)
+                            for (int m_belt_i = 0; m_belt_i < c_Load_BB.NUM; m_belt_i++)
                             {
-                                ElementId Idg = new ElementId(c_Load_BB.c_input_BB[ok].Id_Belt);
-                                Element win = c_doc.GetElement(Idg);
-                                if (win != null && c_Load_BB.c_input_BB[ok].Id_Link == index)
+                                ElementId belt_id = new ElementId(c_Load_BB.c_input_BB[m_belt_i].Id_Belt);
+                                Element belt = c_doc.GetElement(belt_id);
+                                if (belt != null && c_Load_BB.c_input_BB[m_belt_i].Id_Link == index)
                                 {
-                                    Parameter param2;
+                                    Parameter param;
 
 
                                    
 
 
-                                    param2 = win.LookupParameter("重量_设备");
-                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_w_设备重);
-                                    param2 = win.LookupParameter("重量_结构件");
-                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_w_结构件重);
-                                    param2 = win.LookupParameter("功率");
-                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_X_电机功率);
+                                    param = belt.LookupParameter("重量_设备");
+                                    param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_w_设备重);
+                                    param = belt.LookupParameter("重量_结构件");
+                                    param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_w_结构件重);
+                                    param = belt.LookupParameter("功率");
+                                    param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_X_电机功率);
 
 
-                                    param2 = win.LookupParameter("D_头轮");
-                                    param2.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[ok].D));
-                                    param2 = win.LookupParameter("L_输送带长度");
-                                    param2.Set(c_arry_AA.c_arry_aa[ok].m_输送带长度);
+                                    param = belt.LookupParameter("D_头轮");
+                                    param.Set(C_public_tool.Trans_mm_to_feet(c_arry_AA.c_arry_aa[m_belt_i].D));
+                                    param = belt.LookupParameter("L_输送带长度");
+                                    param.Set(c_arry_AA.c_arry_aa[m_belt_i].m_输送带长度);
 
 
 
