@@ -15,10 +15,10 @@ namespace Calcu_W
         public static string open_path = @"C:\";
         public static string save_path = @"C:\";
 
-        public string Path_input_file = null; //m
-        public string Path_output_file = null; //m
-        public string Dir_sever = null; //m
-        public string Dir_working = null; //m
+        public string Path_input_file = null;
+        public string Path_output_file = null;
+        public string Dir_sever = null;
+        public string Dir_working = null;
         public Tool_Path()
         {
             // The template and result workbooks are read from the share the settings name; a
@@ -27,17 +27,17 @@ namespace Calcu_W
             Dir_sever = Path.GetFullPath(Properties.Settings.Default.Dir_sever);
 
             // The constructor creates the local work folder on disk when it does not exist.
-            Dir_working = Get_Dir_working();//m
+            Dir_working = Get_Dir_working();
             
-            Path_input_file = Dir_sever + "\\GYPDM\\胶带机估重\\XXX工程胶带机估重—输入模板.xls"; //m
-            Path_output_file = Dir_sever + "\\GYPDM\\胶带机估重\\胶带机估重详细结果.xls"; //m
+            Path_input_file = Dir_sever + "\\GYPDM\\胶带机估重\\XXX工程胶带机估重—输入模板.xls";
+            Path_output_file = Dir_sever + "\\GYPDM\\胶带机估重\\胶带机估重详细结果.xls";
         }
 
         /// <summary>
         /// Saves the user's last path as a single UTF-8 line, replacing any earlier file. The
         /// UserData folder is created when needed.
         /// </summary>
-        public void Set_Save_Path(string path)//m
+        public void Set_Save_Path(string path)
         {
             string FilePath_APPData = this.Dir_working + "\\UserData";
             if (Directory.Exists(FilePath_APPData) == false)
@@ -60,7 +60,7 @@ namespace Calcu_W
         /// Returns the first line of the saved path file. It returns null when the file does not
         /// exist, and also null when the file is empty.
         /// </summary>
-        public string Get_Open_Path()//m
+        public string Get_Open_Path()
         {
             string FilePath_APPData = this.Dir_working + "\\UserData";
             if (Directory.Exists(FilePath_APPData) == false)
@@ -88,7 +88,7 @@ namespace Calcu_W
         /// The D: drive is preferred over C:. The chosen folder is created when missing. It returns
         /// null, after showing a message, only if neither drive exists.
         /// </summary>
-        public string Get_Dir_working()//m
+        public string Get_Dir_working()
         {
             string Dir_D = "D:\\GY_BIM工作目录\\Revit2020";
             string Dir_C = "C:\\GY_BIM工作目录\\Revit2020";

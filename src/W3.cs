@@ -7,18 +7,18 @@ namespace Calcu_W
     public class W3
     {
         //tool
-        public double m_B;                      //m
+        public double m_B;
 
         //公式
         public double m_w_纵梁_米;
-        public double m_w_支腿_个;              //m
-        public double m_w_导料槽_米;            //m
-        public double m_w_防雨罩_米;            //m
-        public double m_w_保温罩_米;            //m
-        public double m_w_溜槽_米;              //m
-        public double m_s_溜槽衬板面积;         //m
+        public double m_w_支腿_个;
+        public double m_w_导料槽_米;
+        public double m_w_防雨罩_米;
+        public double m_w_保温罩_米;
+        public double m_w_溜槽_米;
+        public double m_s_溜槽衬板面积;
         public double m_w_导杆;                 
-        public double m_w_垂拉支座;             //m
+        public double m_w_垂拉支座;
         public double m_w_塔架;                 
         public double m_w_拉紧车;               
         public double m_w_螺旋拉紧装置;         

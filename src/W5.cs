@@ -9,11 +9,11 @@ namespace Calcu_W
     public class W5
     {
         //tool 
-        public int m_B;                     //m    传动滚筒带宽
-        public double m_V;                  //m    传动滚筒带速
-        public double m_D;                  //m    //m    传动滚筒直径
+        public int m_B;                     //传动滚筒带宽
+        public double m_V;                  //传动滚筒带速
+        public double m_D;                  //传动滚筒直径
     //读取表格获得
-        public string m_N_1p1;                  //m    // 以下1      m    W05-MG-**-查表
+        public string m_N_1p1;                  // 以下1    W05-MG-**-查表
         public string m_N_1p5;
         public string m_N_2p2;
         public string m_N_3;
@@ -25,32 +25,32 @@ namespace Calcu_W
         public string m_N_18p5;
 
         public string m_N_22;
-        public string m_N_30;                    //m
-        public string m_N_37;                    //m
-        public string m_N_45;                    //m    //  /以下2
-        public string m_N_55;                    //m    W05-1JYZDJZZ--无公式                       //m
-        public string m_N_75;                    //m    //  / 
-        public string m_N_90;                    //m  //  /
-        public string m_N_110;                   //m
-        public string m_N_132;                   //m
-        public string m_N_160;                   //m
+        public string m_N_30;
+        public string m_N_37;
+        public string m_N_45;                    //  /以下2
+        public string m_N_55;                    //W05-1JYZDJZZ--无公式
+        public string m_N_75;
+        public string m_N_90;
+        public string m_N_110;
+        public string m_N_132;
+        public string m_N_160;
                                                   
-        public string m_N_185;                   //m
-        public string m_N_200;                   //m
-        public string m_N_220;                   //m
-        public string m_N_250;                   //m
-        public string m_N_280;                   //m
-        public string m_N_315;                   //m
+        public string m_N_185;
+        public string m_N_200;
+        public string m_N_220;
+        public string m_N_250;
+        public string m_N_280;
+        public string m_N_315;
         /// <summary>
         /// The tags split the power columns into groups that are filled from different tables.
         /// </summary>
-        public string m_N_355;                   //m   //以下3   W05-2BLJ--改表  //m
-        public string m_N_400;                   //m   //以下4   W04-CN-KAB-01--查表
-        public string m_N_450;                   //m
-        public string m_N_500;                   //m
-        public string m_N_560;                   //m
-        public string m_N_630;                   //m
-        public string m_N_710;                   //m
-        public string m_N_800;                   //m
+        public string m_N_355;                   //以下3   W05-2BLJ--改表
+        public string m_N_400;                   //以下4   W04-CN-KAB-01--查表
+        public string m_N_450;
+        public string m_N_500;
+        public string m_N_560;
+        public string m_N_630;
+        public string m_N_710;
+        public string m_N_800;
     }
 }

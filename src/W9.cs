@@ -10,12 +10,12 @@ namespace Calcu_W
     {
 
         //tool 
-        public double m_B;                  //m
-        public double m_D;                  //m
-        public double m_许用合力;           //m    
+        public double m_B;
+        public double m_D;
+        public double m_许用合力;
                                             //读取表格获得
-        public double m_w_改向光面;         //m  //改
-        public double m_w_改向胶面;         //m  //改
-        public string m_图号;               //m
+        public double m_w_改向光面;
+        public double m_w_改向胶面;
+        public string m_图号;
     }
 }
