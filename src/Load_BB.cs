@@ -108,16 +108,16 @@ namespace Calcu_W
         }
 
         /// <summary>
-        /// Returns "OK" on success; otherwise returns the message text, prefixed with wz so the
+        /// Returns "OK" on success; otherwise returns the message text, prefixed with m_读取位置 so the
         /// user sees which row and column failed to read. NUM is reset first, so a failed read
         /// leaves only the rows parsed before the error.
         /// </summary>
         public string Load_BB_from_excel(string c_input_excel_path)
         {
             NUM = 0;
-            // wz is updated before each conversion, so the catch block can report the last field
+            // m_读取位置 is updated before each conversion, so the catch block can report the last field
             // that was attempted.
-            string wz = "";
+            string m_读取位置 = "";
             try
             {
                 using (FileStream Stream = new FileStream(c_input_excel_path, FileMode.Open, FileAccess.Read))
@@ -134,7 +134,7 @@ namespace Calcu_W
                     // that as a read error.
                     for (int c_row = 0; c_row <= 1000; c_row++)
                     {
-                        Row = Sheet.GetRow(c_row + 1); wz = "判断结尾";
+                        Row = Sheet.GetRow(c_row + 1); m_读取位置 = "判断结尾";
                         if (Row == null) break;
                         if (Row.GetCell(0) == null) break;
                         // A blank name in column 0 ends the list, so rows after a gap are never
@@ -152,64 +152,64 @@ namespace Calcu_W
                         string temp_string = Convert.ToString(Row.GetCell(c_column++));
                         c_input_BB[c_row].M_名称 = temp_string;
                         string name_string = temp_string;
-                        wz = name_string + "名称 = " + temp_string;
+                        m_读取位置 = name_string + "名称 = " + temp_string;
 
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 带宽 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 带宽 = " + temp_string;
                         // Integer fields are parsed as double and then truncated by the cast, so a
                         // cell showing 1200.0 or 1200.7 both load as 1200. An empty or non-numeric
                         // cell throws and ends the load.
                         c_input_BB[c_row].B_带宽 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 运量 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 运量 = " + temp_string;
                         c_input_BB[c_row].Q_运量 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 影长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 影长 = " + temp_string;
                         c_input_BB[c_row].LH_影长 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 机高 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 机高 = " + temp_string;
                         c_input_BB[c_row].H_机高 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 带速 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 带速 = " + temp_string;
                         c_input_BB[c_row].V_带速 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 受料点个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 受料点个数 = " + temp_string;
                         c_input_BB[c_row].SL_受料点个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 托辊d = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 托辊d = " + temp_string;
                         c_input_BB[c_row].TG_托辊d = (int)Convert.ToDouble(temp_string);
                         // This column's label in the message differs from the BC_板长 field it
                         // fills. It is the ninth column in both the read and the write order.
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 导料槽长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 导料槽长 = " + temp_string;
 
                         c_input_BB[c_row].BC_板长 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 雨罩长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 雨罩长 = " + temp_string;
                         c_input_BB[c_row].FYZ_雨罩长 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 保温罩长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 保温罩长 = " + temp_string;
                         c_input_BB[c_row].BWZ_保温罩长 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 溜槽长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 溜槽长 = " + temp_string;
                         c_input_BB[c_row].LC_溜槽长 = Convert.ToDouble(temp_string);
 
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 衬板厚 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 衬板厚 = " + temp_string;
                         c_input_BB[c_row].CB_衬板厚 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 漏斗个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 漏斗个数 = " + temp_string;
                         c_input_BB[c_row].LD_漏斗个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 机旁平台长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 机旁平台长 = " + temp_string;
                         c_input_BB[c_row].JP_机旁平台长 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 拉紧_输入 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 拉紧_输入 = " + temp_string;
                         c_input_BB[c_row].LJ_拉紧_输入 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 低交平台 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 低交平台 = " + temp_string;
                         c_input_BB[c_row].DJ_低交平台 = (int)Convert.ToDouble(temp_string);
 
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 三通 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 三通 = " + temp_string;
                         c_input_BB[c_row].ST_三通 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 卸车 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 卸车 = " + temp_string;
                         c_input_BB[c_row].XC_卸车 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 卸车轨道长 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 卸车轨道长 = " + temp_string;
                         c_input_BB[c_row].XC_卸车轨道长 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 桁架长度 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 桁架长度 = " + temp_string;
                         c_input_BB[c_row].HJ_桁架长度 = Convert.ToDouble(temp_string);
 
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 犁卸个数 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 犁卸个数 = " + temp_string;
                         c_input_BB[c_row].LX_犁卸个数 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 特殊形式 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 特殊形式 = " + temp_string;
                         c_input_BB[c_row].TS_特殊形式 = (int)Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 上胶层 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 上胶层 = " + temp_string;
                         c_input_BB[c_row].JC_上胶层 = Convert.ToDouble(temp_string);
-                        temp_string = Convert.ToString(Row.GetCell(c_column++)); wz = name_string + ": 下胶层 = " + temp_string;
+                        temp_string = Convert.ToString(Row.GetCell(c_column++)); m_读取位置 = name_string + ": 下胶层 = " + temp_string;
                         c_input_BB[c_row].JC_下胶层 = Convert.ToDouble(temp_string);
 
                         NUM++;
@@ -219,7 +219,7 @@ namespace Calcu_W
             }
             catch (Exception ex)
             {
-                return "读取数据表格错误：" + wz + " , " + ex.Message;
+                return "读取数据表格错误：" + m_读取位置 + " , " + ex.Message;
             }
             return "OK";
         }
