@@ -727,11 +727,11 @@ namespace Calcu_W
 
             try
             {
-                string m_demo_path = c_tool_path.Path_output_file;
+                string m_template_path = c_tool_path.Path_output_file;
 
                 // Makes the local copy first. The workbook itself is read from the template and
                 // then written over this copy.
-                m_output_file_Local = Tool_File.DownLoad_excel_模板(m_demo_path, c_input_excel_path); //在本地新建一份拷贝
+                m_output_file_Local = Tool_File.DownLoad_excel_模板(m_template_path, c_input_excel_path); //在本地新建一份拷贝
                 if (m_output_file_Local == null)
                 {
                     return false;
@@ -739,16 +739,16 @@ namespace Calcu_W
 
                 // The read stream is closed as soon as the workbook is in memory, or when it cannot
                 // be read, so the template file is not held open.
-                FileStream file1 = new FileStream(m_demo_path, FileMode.Open, FileAccess.Read);
+                FileStream template_stream = new FileStream(m_template_path, FileMode.Open, FileAccess.Read);
                 NPOI.SS.UserModel.IWorkbook work_book = null;
                 // HSSFWorkbook handles the .xls format only, so the template must be an .xls file.
                 try
                 {
-                    work_book = new NPOI.HSSF.UserModel.HSSFWorkbook(file1);
+                    work_book = new NPOI.HSSF.UserModel.HSSFWorkbook(template_stream);
                 }
                 finally
                 {
-                    file1.Close();
+                    template_stream.Close();
                 }
                 NPOI.SS.UserModel.ISheet work_sheet_brief = work_book.GetSheet("简要");
                 NPOI.SS.UserModel.ISheet work_sheet_deiail = work_book.GetSheet("明细");
@@ -1076,9 +1076,9 @@ namespace Calcu_W
 
 
                 //写完数据，另存为新文件，给用户使用
-                FileStream file2 = new FileStream(m_output_file_Local, FileMode.Create, FileAccess.ReadWrite);
-                work_book.Write(file2);
-                file2.Close();
+                FileStream result_stream = new FileStream(m_output_file_Local, FileMode.Create, FileAccess.ReadWrite);
+                work_book.Write(result_stream);
+                result_stream.Close();
             }
             catch (Exception ex)
             {
@@ -1540,7 +1540,7 @@ namespace Calcu_W
                 return;
             }
 
-            int i2;
+            int m_error_row;
             try
             {
                 //计算前先保存参数
@@ -1548,11 +1548,11 @@ namespace Calcu_W
 
                 // Check_para returns -1 when every entry passes, otherwise the index of the first
                 // row that fails.
-                i2 = c_Load_BB.Check_para();
+                m_error_row = c_Load_BB.Check_para();
 
-                if (i2 != -1)
+                if (m_error_row != -1)
                 {
-                    DGV_Belt_List.CurrentCell = DGV_Belt_List[0,i2];
+                    DGV_Belt_List.CurrentCell = DGV_Belt_List[0,m_error_row];
                     DGV_Belt_List.CurrentCell.Selected = true;
                     return;
                 }
@@ -2183,12 +2183,12 @@ namespace Calcu_W
                 {
                     //初始化下拉列表
                     double m_P = Convert.ToDouble(comboBox_驱动功率.Text);
-                    double A_before_230 = c_Load_A.Get_A4_before(m_P.ToString(), m_P);
-                    double A_after_230 = c_Load_A.Get_A4_after(m_P.ToString(), m_P);
+                    double A4_before = c_Load_A.Get_A4_before(m_P.ToString(), m_P);
+                    double A4_after = c_Load_A.Get_A4_after(m_P.ToString(), m_P);
                     comboBox_驱动功率.Items.Clear();
-                    comboBox_驱动功率.Items.Add(A_before_230.ToString("0.00"));
+                    comboBox_驱动功率.Items.Add(A4_before.ToString("0.00"));
                     comboBox_驱动功率.Items.Add(m_P.ToString("0.00"));
-                    comboBox_驱动功率.Items.Add(A_after_230.ToString("0.00"));
+                    comboBox_驱动功率.Items.Add(A4_after.ToString("0.00"));
                 }
             }
             catch
