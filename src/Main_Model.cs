@@ -99,7 +99,6 @@ namespace Calcu_W
                 // 胶带机名称 marks an element as a belt. Elements without it are skipped without an
                 // error.
                 Autodesk.Revit.DB.Parameter p = e.LookupParameter("胶带机名称"); if (p == null) { continue; }
-                double data = 0; int INT = 0;
                 // The slot is written before the required parameters are checked. If one is
                 // missing, this half-filled slot stays behind while NUM is not advanced.
                 F_form_main.c_Load_BB.c_input_BB[i_count] =  new BB();
@@ -111,7 +110,7 @@ namespace Calcu_W
                 // document with false. Belts already read from this document are then not counted,
                 // because NUM is set only at the end.
                 p = e.LookupParameter("B"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：B"); return false; }
-                else { data = C_public_tool.Trans_feet_to_mm(p.AsDouble()); F_form_main.c_Load_BB.c_input_BB[i_count].B_带宽 = (int) data; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].B_带宽 = (int) C_public_tool.Trans_feet_to_mm(p.AsDouble()); }
 
                 p = e.LookupParameter("运量"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：运量"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].Q_运量 = p.AsDouble(); }
@@ -120,16 +119,16 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].V_带速 = p.AsDouble(); }
 
                 p = e.LookupParameter("L_头尾水平距离"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：L_头尾水平距离"); return false; }
-                else { data = C_public_tool.Trans_feet_to_mm(p.AsDouble()) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].LH_影长 = data; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].LH_影长 = C_public_tool.Trans_feet_to_mm(p.AsDouble()) / 1000; }
 
                 p = e.LookupParameter("H_头尾高差"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：H_头尾高差"); return false; }
-                else { data = p.AsDouble(); data = C_public_tool.Trans_feet_to_mm(data) / 1000; F_form_main.c_Load_BB.c_input_BB[i_count].H_机高 = data; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].H_机高 = C_public_tool.Trans_feet_to_mm(p.AsDouble()) / 1000; }
 
                 p = e.LookupParameter("L_胶带机长度"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：L_胶带机长度"); return false; }
-                else { data = p.AsDouble(); data = C_public_tool.Trans_feet_to_mm(data); F_form_main.c_Load_BB.c_input_BB[i_count].L_实长 = data; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].L_实长 = C_public_tool.Trans_feet_to_mm(p.AsDouble()); }
 
                 p = e.LookupParameter("漏斗个数"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：漏斗个数"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].LD_漏斗个数 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].LD_漏斗个数 = p.AsInteger(); }
 
                 p = e.LookupParameter("雨罩长_m"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：雨罩长_m"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].FYZ_雨罩长 = p.AsDouble(); }
@@ -141,13 +140,13 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].JP_机旁平台长 = p.AsDouble(); }
 
                 p = e.LookupParameter("犁卸"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：犁卸"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].LX_犁卸个数 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].LX_犁卸个数 = p.AsInteger(); }
 
                 p = e.LookupParameter("溜槽长_m"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：溜槽长_m"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].LC_溜槽长 = p.AsDouble(); }
 
                 p = e.LookupParameter("受料点数"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：受料点数"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].SL_受料点个数 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].SL_受料点个数 = p.AsInteger(); }
 
                 p = e.LookupParameter("导料槽长_m"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：导料槽长_m"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].BC_板长 = p.AsDouble(); }
@@ -156,7 +155,7 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].CB_衬板厚 = p.AsDouble(); }
 
                 p = e.LookupParameter("托辊d"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：托辊d"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].TG_托辊d = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].TG_托辊d = p.AsInteger(); }
 
                 p = e.LookupParameter("上胶_mm"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：上胶_mm"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].JC_上胶层 = p.AsDouble();  }
@@ -165,16 +164,16 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].JC_下胶层 = p.AsDouble(); }
 
                 p = e.LookupParameter("拉紧方式"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：拉紧方式"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].LJ_拉紧_输入 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].LJ_拉紧_输入 = p.AsInteger(); }
 
                 p = e.LookupParameter("低交"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：低交"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].DJ_低交平台 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].DJ_低交平台 = p.AsInteger(); }
 
                 p = e.LookupParameter("三通"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：三通"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].ST_三通 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].ST_三通 = p.AsInteger(); }
 
                 p = e.LookupParameter("卸车"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：卸车"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].XC_卸车 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].XC_卸车 = p.AsInteger(); }
 
                 p = e.LookupParameter("卸车轨道长_m"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：卸车轨道长_m"); return false; }
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].XC_卸车轨道长 = p.AsDouble(); }
@@ -183,18 +182,18 @@ namespace Calcu_W
                 else { F_form_main.c_Load_BB.c_input_BB[i_count].HJ_桁架长度 = p.AsDouble(); }
 
                 p = e.LookupParameter("特殊形式"); if (p == null) { MessageBox.Show(doc.PathName + "中，不存在参数：特殊形式"); return false; }
-                else { INT = p.AsInteger(); F_form_main.c_Load_BB.c_input_BB[i_count].TS_特殊形式 = INT; }
+                else { F_form_main.c_Load_BB.c_input_BB[i_count].TS_特殊形式 = p.AsInteger(); }
 
                 // The weight and power parameters are optional. When one is missing, the matching
                 // field in c_arry_aa_1 is left unchanged.
                 p = e.LookupParameter("重量_结构件"); if (p == null) { }
-                else { data = p.AsDouble(); F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_w_结构件重 = data; }
+                else { F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_w_结构件重 = p.AsDouble(); }
 
                 p = e.LookupParameter("重量_设备"); if (p == null) { }
-                else { data = p.AsDouble(); F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_w_设备重 = data; }
+                else { F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_w_设备重 = p.AsDouble(); }
 
                 p = e.LookupParameter("功率"); if (p == null) { }
-                else { data = p.AsDouble(); F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_X_电机功率 = data; }
+                else { F_form_main.c_arry_AA.c_arry_aa_1[i_count].m_X_电机功率 = p.AsDouble(); }
 
                 // Element ids are stored as int32. Together, Id_Belt and Id_Link tell which model
                 // a belt came from.
