@@ -1498,24 +1498,18 @@ namespace Calcu_W
         {
             // The names in the file are upper case, so the name is matched in upper case.
             m_材料 = m_材料.ToUpper();
-            bool flag_exit = false;
             for (int i = 0; i < m_num_A10_real; i++)
             {
                 if (c_arry_A10[i].m_材料 == m_材料)
                 {
-                    flag_exit = true;
                     return c_arry_A10[i].m_每层质量;
                 }
             }
-            // flag_exit is only set just before a return, so reaching this point always means no
-            // match, and the final return -1 is never reached.
-            if(!flag_exit)
             {
                 string Eerror_str = m_Belt_name + "Get_A10_每层质量(string m_材料)中：m_材料=" + m_材料 + "， 没有对应的项";
                 Exception a = new Exception(Eerror_str);
                 throw a;
             }
-            return -1;
         }
         public W1 Get_W1(string m_Belt_name, string m_输送机代号)
         {
