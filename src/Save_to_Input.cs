@@ -186,10 +186,9 @@ namespace Calcu_W
                             //更新连接
 
                             //卸载
-                            ISaveSharedCoordinatesCallback m_Sscl = null;
                             // The link type is unloaded before its file is opened, which frees the
                             // file so it can be edited and saved.
-                            c_linkType.Unload(m_Sscl);
+                            c_linkType.Unload(null);
 
                             //打开RVT做相应处理
                             c_doc = app.OpenDocumentFile(m_name);

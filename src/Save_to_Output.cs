@@ -170,10 +170,9 @@ namespace Calcu_W
                             //更新连接
 
                             //卸载
-                            ISaveSharedCoordinatesCallback m_Sscl = null;
                             // Unloaded before opening so the file can be edited, saved and then
                             // reloaded.
-                            c_linkType.Unload(m_Sscl);
+                            c_linkType.Unload(null);
 
                             //打开RVT做相应处理
                             c_doc = app.OpenDocumentFile(m_name);
