@@ -723,7 +723,7 @@ namespace Calcu_W
         {
             int col;
             int row_BELT;
-            int row_FUNC;
+            int row_belt_sheet;
 
             try
             {
@@ -752,7 +752,7 @@ namespace Calcu_W
                 }
                 NPOI.SS.UserModel.ISheet work_sheet_brief = work_book.GetSheet("简要");
                 NPOI.SS.UserModel.ISheet work_sheet_deiail = work_book.GetSheet("明细");
-                NPOI.SS.UserModel.ISheet work_sheet_SWD = work_book.GetSheet("输送带");
+                NPOI.SS.UserModel.ISheet work_sheet_belt = work_book.GetSheet("输送带");
 
 
                 //写入简要表
@@ -1031,8 +1031,8 @@ namespace Calcu_W
 
                     col = 0;
                     // The belt sheet has two header rows. Conveyor i goes to row i + 2.
-                    row_FUNC = i + 2;
-                    row = work_sheet_SWD.GetRow(row_FUNC);
+                    row_belt_sheet = i + 2;
+                    row = work_sheet_belt.GetRow(row_belt_sheet);
 
                     row.Cells[col++].SetCellValue((i + 1).ToString());
 
@@ -1063,12 +1063,12 @@ namespace Calcu_W
 
                 // Clears template rows past the last conveyor on the belt sheet, starting after
                 // the two header rows.
-                if (c_Load_BB.NUM < work_sheet_SWD.LastRowNum)
+                if (c_Load_BB.NUM < work_sheet_belt.LastRowNum)
                 {
-                    for (int i = c_Load_BB.NUM + 2; i <= work_sheet_SWD.LastRowNum; i++)
+                    for (int i = c_Load_BB.NUM + 2; i <= work_sheet_belt.LastRowNum; i++)
                     {
-                        row = work_sheet_SWD.GetRow(i);
-                        work_sheet_SWD.RemoveRow(row);
+                        row = work_sheet_belt.GetRow(i);
+                        work_sheet_belt.RemoveRow(row);
                     }
                 }
 
