@@ -936,26 +936,26 @@ namespace Calcu_W
 
                     // The row above the structure weights holds captions. The tail-frame caption
                     // and the tensioning caption are written there to match the variant chosen.
-                    NPOI.SS.UserModel.IRow row_down_2 = work_sheet_deiail.GetRow(row_BELT - 1);
+                    NPOI.SS.UserModel.IRow row_caption = work_sheet_deiail.GetRow(row_BELT - 1);
                     row = work_sheet_deiail.GetRow(row_BELT);
                     //写尾架
                     if (c_Load_BB.c_input_BB[i].TS_特殊形式 == 1)
                     {
-                        row_down_2.Cells[3].SetCellValue("矩形尾架");
+                        row_caption.Cells[3].SetCellValue("矩形尾架");
                     }
                     else
                     {
                         if (c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 0)
                         {
-                            row_down_2.Cells[3].SetCellValue("螺旋拉架");
+                            row_caption.Cells[3].SetCellValue("螺旋拉架");
                         }
                         else if (c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 1)
                         {
-                            row_down_2.Cells[3].SetCellValue("矩形尾架");
+                            row_caption.Cells[3].SetCellValue("矩形尾架");
                         }
                         else if (c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 2 || c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 3)
                         {
-                            row_down_2.Cells[3].SetCellValue("车拉架");
+                            row_caption.Cells[3].SetCellValue("车拉架");
                         }
                     }
 
@@ -976,7 +976,7 @@ namespace Calcu_W
 
                     if (c_Load_BB.c_input_BB[i].TS_特殊形式 == 1)
                     {
-                        row_down_2.Cells[col].SetCellValue("车式拉架");
+                        row_caption.Cells[col].SetCellValue("车式拉架");
                         row.Cells[col].SetCellValue(c_arry_AA.c_arry_aa[i].m_J_w_车拉塔架.ToString("0.0"));
                         col++;
                     }
@@ -984,19 +984,19 @@ namespace Calcu_W
                     {
                         if (c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 1)
                         {
-                            row_down_2.Cells[col].SetCellValue("导杆和支座");
+                            row_caption.Cells[col].SetCellValue("导杆和支座");
                             row.Cells[col].SetCellValue(c_arry_AA.c_arry_aa[i].m_J_w_导杆加支座.ToString("0.0"));
                             col++;
                         }
                         else if (c_Load_BB.c_input_BB[i].LJ_拉紧_输入 == 2)
                         {
-                            row_down_2.Cells[col].SetCellValue("车拉塔架");
+                            row_caption.Cells[col].SetCellValue("车拉塔架");
                             row.Cells[col].SetCellValue(c_arry_AA.c_arry_aa[i].m_J_w_车拉塔架.ToString("0.0"));
                             col++;
                         }
                         else
                         {
-                            row_down_2.Cells[col].SetCellValue("拉紧其他");
+                            row_caption.Cells[col].SetCellValue("拉紧其他");
                             row.Cells[col].SetCellValue("0");
                             col++;
                         }
