@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
+using Autodesk.Revit.DB;
 
 namespace Calcu_W
 {
@@ -35,6 +36,26 @@ namespace Calcu_W
         public static double Trans_mm_to_feet(double L)
         {
             return L / 304.8;
+        }
+        //保存失败时撤销：回滚事务，关闭打开的链接文件，重新载入卸载的链接
+        public static void Undo_save(Transaction trans, Transaction c_trans, Document c_doc, RevitLinkType c_linkType)
+        {
+            if (trans != null && trans.GetStatus() == TransactionStatus.Started)
+            {
+                trans.RollBack();
+            }
+            if (c_trans != null && c_trans.GetStatus() == TransactionStatus.Started)
+            {
+                c_trans.RollBack();
+            }
+            if (c_doc != null)
+            {
+                c_doc.Close(false);
+            }
+            if (c_linkType != null)
+            {
+                c_linkType.Load();
+            }
         }
     }
 }

@@ -242,22 +242,7 @@ namespace Calcu_W
             }
             catch (Exception ex)
             {
-                if (trans != null && trans.GetStatus() == TransactionStatus.Started)
-                {
-                    trans.RollBack();
-                }
-                if (c_trans != null && c_trans.GetStatus() == TransactionStatus.Started)
-                {
-                    c_trans.RollBack();
-                }
-                if (c_doc != null)
-                {
-                    c_doc.Close(false);
-                }
-                if (c_linkType != null)
-                {
-                    c_linkType.Load();
-                }
+                C_public_tool.Undo_save(trans, c_trans, c_doc, c_linkType);
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
